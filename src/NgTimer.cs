@@ -165,13 +165,3 @@ public class NgTime
 		}
 	}
 }
-
-/// <summary>
-/// 時間コールバック.
-/// </summary>
-/// <param name="h">時間.</param>
-/// <param name="m">分.</param>
-/// <param name="s">秒.</param>
-public delegate void CallbackUpdateSecond(int h, int m, int s);
-public delegate void CallbackUpdateMinute(int h, int m, int s);
-public delegate void CallbackUpdateHour(int h, int m, int s);

@@ -1,12 +1,6 @@
 using System;
 using UnityEngine;
 
-/// <summary>
-/// This is called with START when a slot is filled, with INTERVAL on each tick, and with END when a
-/// slot expires or is cured. The arguments come straight from the slot.
-/// </summary>
-public delegate void DelegateStatusChange(E_STATUS_CHANGE_TIMING timing, E_STATUS_CHANGE effect, float ratio, float ratioFix, float ratioInter, int curseIndex);
-
 public struct StatusChangeData
 {
 	public E_STATUS_CHANGE mStatus;

@@ -635,3 +635,7 @@ public enum E_IN_APP_PURCHASE_ERROR_TYPE
 	ERROR,
 	CANCEL
 }
+
+namespace Stage.Table { }
+
+namespace GameDataEditor { }
