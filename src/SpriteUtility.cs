@@ -6,6 +6,8 @@ using UnityEngine;
 using TalvoVel;
 
 public class SpriteUtility {
+  public static readonly Color32 WHITE = new Color32( 255, 255, 255, 255 );	// 不透明の白
+
   /// <summary>
   /// Builds a sprite with a single quad cut from the texture's pixel rect left/top/right/bottom.
   /// Returns null if the texture name is unknown or the rect gives no UVs, so callers must check

@@ -80,6 +80,16 @@ namespace TalvoVel
             mColorLeftBottom = colorLeftBottom;
         }
 
+        // コンストラクタ(コリジョンサイズ = 描画サイズ)
+        public NgSpriteData(string name, float width, float height,
+            Vector2 pos,
+            Vector2 uvLeftTop, Vector2 uvRightTop, Vector2 uvRightBottom, Vector2 uvLeftBottom,
+            Color32 colorLeftTop, Color32 colorRightTop, Color32 colorRightBottom, Color32 colorLeftBottom)
+            : this(name, width, height, pos, uvLeftTop, uvRightTop, uvRightBottom, uvLeftBottom,
+                colorLeftTop, colorRightTop, colorRightBottom, colorLeftBottom, width, height)
+        {
+        }
+
         // プロパティ
         public string Name { get { return mName; } }
         public float Width { get { return mWidth; } set { mWidth = value;} }

@@ -99,9 +99,9 @@ namespace TalvoVel
 				isLongTapInter = touchInput.IsLongTapInterval;
 			}
 
-			// Entry or Release called from inside a callback changes the list during this foreach,
-			// and LinkedList enumeration then throws.
-			foreach (NgSprite sprite in mSpriteList)
+			// The walk is over a copy, so a callback may Entry or Release sprites; one entered now is
+			// first checked next frame.
+			foreach (NgSprite sprite in new List<NgSprite>(mSpriteList))
 			{
 				if (sprite.IsActive() == false)
 				{

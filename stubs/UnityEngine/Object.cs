@@ -1,4 +1,5 @@
 // Stand-in for Unity's object model: Object, GameObject, Component, Behaviour, MonoBehaviour, Transform.
+// The active flag of a GameObject is only held.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,6 +75,7 @@ namespace UnityEngine
 		internal readonly List<Component> mComponents = new List<Component>();
 		internal bool mKeep;
 		private readonly Transform mTransform;
+		private bool mActive = true;
 
 		public GameObject(string name)
 		{
@@ -87,6 +89,9 @@ namespace UnityEngine
 
 		public Transform transform { get { return mTransform; } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
+		public bool activeSelf { get { return mActive; } }
+
+		public void SetActive(bool value) { mActive = value; }
 
 		public T GetComponent<T>() where T : Component
 		{

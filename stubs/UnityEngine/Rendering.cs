@@ -83,6 +83,24 @@ namespace UnityEngine
 		public Texture mainTexture { get; set; }
 	}
 
+	public sealed class Mesh : Object
+	{
+		public Vector3[] vertices { get; set; }
+		public Vector2[] uv { get; set; }
+		public Color32[] colors32 { get; set; }
+		public int[] triangles { get; set; }
+	}
+
+	public sealed class MeshFilter : Component
+	{
+		public Mesh mesh { get; set; }
+	}
+
+	public sealed class MeshRenderer : Component
+	{
+		public Material sharedMaterial { get; set; }
+	}
+
 	public static class GUI
 	{
 		public static Color color { get; set; }
