@@ -20,7 +20,7 @@ public class BGObjCemetery
 	private Effect2D mEftRevival = null;
 	
 	// アイテム
-	private Item mItem = null;
+	private Item mItem;
 		
 	// アルファ値
 	private int mAlpha = 0;

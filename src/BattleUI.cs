@@ -25,7 +25,7 @@ public class BattleUI
     private BattleUIIcon mIcon = null;
 
     // ログ
-    private BattleLog mLog = null;
+    private BattleLog mLog;
 
     // 台詞
     private BattleUIProduction mProduction = null;
@@ -164,7 +164,7 @@ public class BattleUI
             // 職業アイコン
             Vector2[] posJob = null;
             // Anything other than a swordsman uses the wizard badge region.
-            if (GameData.Instance.PlayerJobType == E_JOB_TYPE.SWORDSMAN)
+            if (GameData.Instance.PlayerJobType == E_JOB_TYPE.WARRIOR)
             {
                 // 剣士
                 posJob = data.CalcUVPosition(413, 188, 518, 222);

@@ -51,7 +51,7 @@ public class BattleUIRetry
 			
 			// The character picture depends on the player's job: warrior uses the left 206 by 206
 			// cell and every other job uses the cell beside it.
-			if(GameData.Instance.PlayerJobType == GameData.JOB_TYPE.WARRIOR)
+			if(GameData.Instance.PlayerJobType == E_JOB_TYPE.WARRIOR)
 			{
 				aryVecChara = matWork.CalcUVPosition(0, 1, 206, 206);
 				fWidthChara = 206.0f;

@@ -35,4 +35,7 @@ public enum E_STATUS_CHANGE
 	/// </summary>
 	INVALID_DEBUFF = 20,		// デバフ無効
 	REGENE = 21,
+	LUCK_UP = 22,		// 運上昇
+	MOVE_UP = 23,		// 歩幅上昇
+	DEATH_MARCH = 24,	// 死神の行進
 }

@@ -670,7 +670,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 	// ヒットフレーム判定
 	public bool	IsHitFrame(bool isAvoid, bool isSkill, bool isCritical)
 	{
-		// Counts down the wait set in ATTACK_ANIM or SKILL_ANIM. The sound plays once, on the
+		// Counts down the wait set in ATTACK or SKILL. The sound plays once, on the
 		// frame the hit lands.
 		if ((--mWait) <= 0)
 		{
@@ -689,11 +689,11 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 				{
 					if(mIsBoss)
 					{
-						SEPlayer.Play(E_SE_NO.ATTACK_BOSS);
+						SEPlayer.Play(E_SE_NO.BOSS_CHARGE);
 					}
 					else
 					{
-						SEPlayer.Play(E_SE_NO.ATTACK);
+						SEPlayer.Play(E_SE_NO.HIT);
 					}
 				}
 			}
@@ -744,7 +744,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 		case E_BATTLE_CB.NORMAL_ATTACK_ANIM:
 			break;
 
-		case E_BATTLE_CB.ATTACK_ANIM:
+		case E_BATTLE_CB.ATTACK:
 			if(IsKillerTechnique())
 			{
 				// Bosses numbered 1080 to 1099 use the second killer-technique animation; all
@@ -829,7 +829,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 			SEPlayer.Play (E_SE_NO.TRANSFER1);
 			break;
 
-		case E_BATTLE_CB.DAMAGE_ANIM:
+		case E_BATTLE_CB.DAMAGE:
 			if (mEftHit != null)
 			{
 				mEftHit.CreateEffect ("tex_effect",
@@ -846,7 +846,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 			mKnockBack.Start (16.0f, 0.0f, 0.1f);
 			break;
 
-		case E_BATTLE_CB.MISS_ANIM:
+		case E_BATTLE_CB.AVOID:
 			if (mEftMiss != null)
 			{
 				// These are texture pixel bounds. The effect size is their span, 105 by 34.
@@ -870,7 +870,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 			}
 			break;
 
-		case E_BATTLE_CB.SKILL_ANIM:
+		case E_BATTLE_CB.SKILL:
 			if (mEftSkill != null)
 			{
 				Vector2 adjPos = new Vector2();
@@ -899,11 +899,11 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 			}
 
 			SetAnim (E_ANIM_NO.SKILL);
-			SEPlayer.Play (mIsBoss ?  E_SE_NO.SKILL_BOSS : E_SE_NO.SKILL);
+			SEPlayer.Play (mIsBoss ?  E_SE_NO.BOSS_SKILL : E_SE_NO.SKILL);
 			mWait = (mIsBoss ? 80 : 60);
 			break;
 
-		case E_BATTLE_CB.STATUS_CHANGE:
+		case E_BATTLE_CB.SKILL_DAMAGE:
 			break;
 
 		case E_BATTLE_CB.ALL_HEAL:
@@ -968,7 +968,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 	{
 		switch (timing)
 		{
-		case E_STATUS_CHANGE_TIMING.ATTACK:
+		case E_STATUS_CHANGE_TIMING.START:
 			break;
 
 		case E_STATUS_CHANGE_TIMING.INTERVAL:
@@ -1079,12 +1079,12 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 	public	void	UpdateAI(ref EnemyAIWork	aiWork)
 	{
 		// Checks at most four action slots in turn and takes the first whose action is set and
-		// whose condition holds. ROULET starts at a random slot and wraps, e.g. head 2 checks
+		// whose condition holds. RANDOM starts at a random slot and wraps, e.g. head 2 checks
 		// slots 2,3,0,1. Any other pattern resumes from aiWork.mCount, so successive turns rotate
 		// through the slots. If no slot qualifies, the action falls back to ATTACK.
 		const int N_ACTION_NUM = 4;
 
-		if(mAIData.mPattern == E_ENEMY_AI_PATTERN.ROULET)
+		if(mAIData.mPattern == E_ENEMY_AI_PATTERN.RANDOM)
 		{
 			// 行動パターンを決定(ランダムな位置から順に確認する)
 			int	head = UnityEngine.Random.Range (0, N_ACTION_NUM);

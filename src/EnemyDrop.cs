@@ -125,11 +125,11 @@ public class EnemyDrop
                     }
                 }
 
-                // Archers never receive index 3 and wizards never receive index 0; the remapped
+                // Warriors never receive index 3 and wizards never receive index 0; the remapped
                 // index takes the other's slot, so for those jobs it appears twice as often.
-                if ( playerJob == E_JOB_TYPE.ARCHER )
+                if ( playerJob == E_JOB_TYPE.WARRIOR )
                 {
-                    // Archer
+                    // Warrior
                     if (mPowerUpIndex == 3) { mPowerUpIndex = 0; }
                 }
                 else if (playerJob == E_JOB_TYPE.WIZARD)

@@ -400,7 +400,7 @@ public class EventManage
 					{
 						// Every player is tested against every enemy, in slot order. The first
 						// contact found decides the battle.
-						NgCollision collision = NgSpriteUtility.DetectCollisionSprite(eventInterface1.GetSprite(), eventInterface2.GetSprite());
+						NgSpriteCollide collision = NgSpriteUtility.DetectCollisionSprite(eventInterface1.GetSprite(), eventInterface2.GetSprite());
 						if(collision.mIsContact)
 						{
 							//戦闘オペレータに登録
@@ -1167,7 +1167,7 @@ public class EventManage
 							ItemParam itemParam = new ItemParam();
 							for(int i=0, num=ItemParamTable.GetShopItemParamNumWithoutFlag(); i<num; i++)
 							{
-								if(ItemParamTable.GetShopItemParamWithoutFlag(i, out itemParam))
+								if(ItemParamTable.GetShopItemParamWithoutFlag(i, ref itemParam))
 								{
 									if(NgFlag.IsSet(itemParam.mFlagNo))
 									{
@@ -1185,7 +1185,7 @@ public class EventManage
 							EquipParam weaponParam = new EquipParam();
 							for(int i=0, num=WeaponParamTable.GetShopItemParamNumWithoutFlag(); i<num; i++)
 							{
-								if(WeaponParamTable.GetShopItemParamWithoutFlag(i, out weaponParam))
+								if(WeaponParamTable.GetShopItemParamWithoutFlag(i, ref weaponParam))
 								{
 									if(NgFlag.IsSet(weaponParam.mFlagNo))
 									{
@@ -1200,7 +1200,7 @@ public class EventManage
 							EquipParam protectorParam = new EquipParam();
 							for(int i=0, num=ProtectorParamTable.GetShopItemParamNumWithoutFlag(); i<num; i++)
 							{
-								if(ProtectorParamTable.GetShopItemParamWithoutFlag(i, out protectorParam))
+								if(ProtectorParamTable.GetShopItemParamWithoutFlag(i, ref protectorParam))
 								{
 									if(NgFlag.IsSet(protectorParam.mFlagNo))
 									{
@@ -2101,7 +2101,7 @@ public class EventManage
 						Item pet = new Item();
 						for(int i=0; i<num; i++)
 						{
-							if(gameData.GetOwnItem(E_ITEM_TYPE.PET, i, out pet))
+							if(gameData.GetOwnItem(E_ITEM_TYPE.PET, i, ref pet))
 							{
 								if(item.IsEqual(pet))
 								{
@@ -2394,7 +2394,7 @@ public class EventManage
 		}
 		StageSetData stageSetData = new StageSetData();
 		int stageSetIndex = 0;
-		if(StageSetManage.GetStageSetData(fieldNo, fieldIndex, out stageSetData, out stageSetIndex))
+		if(StageSetManage.GetStageSetData(fieldNo, fieldIndex, ref stageSetData, ref stageSetIndex))
 		{
 			int encountCorrect = GameData.Instance.EncountCorrect;
 			int[] enemyNoTable = stageSetData.mEnemyNoTable;
@@ -2545,7 +2545,7 @@ public class EventManage
 							int money = 0;
 							Item item = new Item();
 							E_TREASURE_TYPE et = E_TREASURE_TYPE.NONE;
-							if(TreasureTableStage.GetTreasure(fieldNo, out money, out item, out et))
+							if(TreasureTableStage.GetTreasure(fieldNo, ref money, ref item, ref et))
 							{
 								// A positive money amount makes a money chest. Otherwise the chest
 								// holds the item.

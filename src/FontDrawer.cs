@@ -183,3 +183,11 @@ public class FontDrawer {
         mFont.SetFontRGBByBound(boundIndex, rgb);
     }
 }
+
+/// <summary>
+/// Glyphs per line for EntryText: NgFont wraps after that many, so DEFAULT (the 99 the other
+/// callers pass) never wraps a line that fits the screen.
+/// </summary>
+public static class MIX_TEXT {
+    public const int DEFAULT = 99;
+}

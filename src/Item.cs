@@ -1,4 +1,5 @@
 using UnityEngine;
+using TalvoVel;
 
 //! アイテム
 public struct Item {
@@ -15,6 +16,7 @@ public struct Item {
 	/// Also marks the top pet rarity: a count of 64 or more is ULTRA_RARE.
 	/// </summary>
 	public static readonly int S_PET_ITEM_MAX = 64;		    //!< ペットアイテムの最大所持数
+	public static readonly Item Empty;						//!< なにも持っていない (NONE, 0, 0)
 
 	// コンストラクタ
 	public Item( E_ITEM_TYPE type, int id, int num ) {

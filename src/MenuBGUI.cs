@@ -815,7 +815,7 @@ public class MenuBGUI
 			}
 			// A sound plays on every tap, either the return cursor sound or cancel, whether or not
 			// a menu change happened.
-			SEPlayer.Play(bRet ? E_SE_NO.CURSOR_RETURN : E_SE_NO.CANCEL, false);
+			SEPlayer.Play(bRet ? E_SE_NO.CHANGE : E_SE_NO.CANCEL, false);
 		}
 	}
 }

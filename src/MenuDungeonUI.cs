@@ -1129,7 +1129,7 @@ public class MenuDungeonUI {
 						int petDeadFieldNo = -1;
 						GameData gd = GameData.Instance;
 						if ( gd != null ) {
-							staminaPrice = gd.CalcLostStamina( 1, dungeonNo );
+							staminaPrice = gd.CalcLostStamina( 1, dungeonNo, 0 );
 							petDeadFieldNo = gd.PetDeadFieldNo;
 						}
 						NumberDrawer.Draw(

@@ -257,7 +257,7 @@ public class MenuHomeUI
 
 		//	＋ボタンの処理
 		int		nIndex      = buttonPM.GetSelectIndex( E_MENU_BUTTON_PM_TYPE.PLUS );
-		BattleParam	param	= null;
+		BattleParam	param;
 		if( 0 <= nIndex  &&  mFosterBonus > 0 ){
 			param	= GameData.Instance.PlayerBattleParam;
 			switch( nIndex )
@@ -377,8 +377,8 @@ public class MenuHomeUI
 				Vector2 vPosVal	= new Vector2( ( vPosStr.x + 370.8f ), vPosStr.y );
 				NumberDrawer.Draw( E_NUMBER_TYPE.L, nVal, vPosVal, ( ( mFosterPower > 0 )? MenuCommon.PLUS_COLOR: eFontColor ), Vector2.zero, CharaLayerDef.BASE_UI_LAYER, E_NUMBER_POS.CENTER );
 
-				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosStr.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
-				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosStr.y ), ( ( IsFosterPower() )?     E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
+				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosStr.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
+				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosStr.y ), ( ( IsFosterPower() )?     E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
 			}
 		}
 
@@ -394,8 +394,8 @@ public class MenuHomeUI
 				Vector2 vPosVal	= new Vector2( ( vPosMag.x + 370.8f ), vPosMag.y );
 				NumberDrawer.Draw( E_NUMBER_TYPE.L, nVal, vPosVal, ( ( mFosterMagic > 0 )? MenuCommon.PLUS_COLOR: eFontColor ), Vector2.zero, CharaLayerDef.BASE_UI_LAYER, E_NUMBER_POS.CENTER );
 
-				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosMag.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
-				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosMag.y ), ( ( IsFosterMagic() )?     E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
+				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosMag.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
+				buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosMag.y ), ( ( IsFosterMagic() )?     E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
 			}
 		}
 
@@ -411,8 +411,8 @@ public class MenuHomeUI
 			Vector2 vPosVal		= new Vector2( ( vPosVital.x + 370.8f ), vPosVital.y );
 			NumberDrawer.Draw( E_NUMBER_TYPE.L, nVal, vPosVal, ( ( mFosterVital > 0 )? MenuCommon.PLUS_COLOR: eFontColor ), Vector2.zero, CharaLayerDef.BASE_UI_LAYER, E_NUMBER_POS.CENTER );
 
-			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosVital.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
-			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosVital.y ), ( ( IsFosterVital() )?   E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
+			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosVital.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
+			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosVital.y ), ( ( IsFosterVital() )?   E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
 		}
 
 
@@ -427,8 +427,8 @@ public class MenuHomeUI
 			Vector2 vPosVal		= new Vector2( vPosSpd.x + 370.8f, vPosSpd.y );
 			NumberDrawer.Draw( E_NUMBER_TYPE.L, nVal, vPosVal, ( ( mFosterSpeed > 0 )? MenuCommon.PLUS_COLOR: eFontColor ), Vector2.zero, CharaLayerDef.BASE_UI_LAYER, E_NUMBER_POS.CENTER );
 
-			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosSpd.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
-			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosSpd.y ), ( ( IsFosterSpeed() )? E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
+			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosSpd.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
+			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosSpd.y ), ( ( IsFosterSpeed() )? E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
 		}
 
 
@@ -443,8 +443,8 @@ public class MenuHomeUI
 			Vector2 vPosVal		= new Vector2( vPosLuc.x + 370.8f, vPosLuc.y );
 			NumberDrawer.Draw( E_NUMBER_TYPE.L, nVal, vPosVal, ( ( mFosterLuck > 0 )? MenuCommon.PLUS_COLOR: eFontColor ), Vector2.zero, CharaLayerDef.BASE_UI_LAYER, E_NUMBER_POS.CENTER );
 
-			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosLuc.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
-			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosLuc.y ), ( ( IsFosterLuck() )?   E_MENU_STATE.ACTIVE: E_MENU_STATE.USE_UNACTIVE ) );
+			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.PLUS, new Vector2( ( GameManage.HALF_DISPLAY_SIZE.x - 78.0f ), vPosLuc.y ), ( ( mFosterBonus > 0 )? E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
+			buttonPM.Entry( E_MENU_BUTTON_PM_TYPE.MINUS, new Vector2( ( 0.0f - 30.0f ),                               vPosLuc.y ), ( ( IsFosterLuck() )?   E_MENU_STATE.USE: E_MENU_STATE.UNUSE ) );
 		}
 
 

@@ -257,10 +257,10 @@ public class MenuSaveUI
 						// its slot index.
 						mWindow [i].mSPWindow.EntryDetectCollideTouch (DetectTouch);
 					}
-					// KNIGHT shows the (D) label and WIZARD the (W) label. Any other job,
+					// WARRIOR shows the (D) label and WIZARD the (W) label. Any other job,
 					// including NONE, shows the new-file label.
 					NgSpriteData[] fontSprite = sp_newF;
-					if (saveInfo [i].mJobType == E_JOB_TYPE.KNIGHT) {
+					if (saveInfo [i].mJobType == E_JOB_TYPE.WARRIOR) {
 						fontSprite = sp_fileD;
 					} else if (saveInfo [i].mJobType == E_JOB_TYPE.WIZARD) {
 						fontSprite = sp_fileW;

@@ -1381,7 +1381,7 @@ public class MenuShopUI
                                 break;
 
                             case E_ITEM_EFFECT.HP_UP:
-                                bp.AddMaxHp(ip.mParam);
+                                bp.AddMaxHp(ip.mParam, true);
                                 break;
 
                             case E_ITEM_EFFECT.STATUS_BONUS_UP:

@@ -1068,7 +1068,7 @@ public class MenuUI
 							{
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.WEAPON, new Vector2(0, 364),
-										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_WEAPON) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_WEAPON) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuEquipUI.IsNewEquip(E_MENU_EQUIP_TYPE.WEAPON))
 								{
 									ic.Entry
@@ -1076,7 +1076,7 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.PROTECTOR, new Vector2(0, 239),
-										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_PROTECTOR) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_PROTECTOR) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuEquipUI.IsNewEquip(E_MENU_EQUIP_TYPE.PROTECTOR))
 								{
 									ic.Entry
@@ -1084,7 +1084,7 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.ITEM, new Vector2(0, 114),
-										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_ITEM) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_ITEM) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuEquipUI.IsNewEquip(E_MENU_EQUIP_TYPE.ITEM))
 								{
 									ic.Entry
@@ -1092,7 +1092,7 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.STATUS, new Vector2(0, -11),
-										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_STATUS) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_EQUIP_STATUS) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 							}
 						}
 						break;
@@ -1123,7 +1123,7 @@ public class MenuUI
 							{
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.SHOP_WEAPON, new Vector2(0, 364),
-										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_WEAPON) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_WEAPON) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuShopUI.IsNewGoods(E_MENU_SHOP_TYPE.WEAPON))
 								{
 									ic.Entry
@@ -1131,7 +1131,7 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.SHOP_PROTECTOR, new Vector2(0, 239),
-										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_PROTECTOR) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_PROTECTOR) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuShopUI.IsNewGoods(E_MENU_SHOP_TYPE.PROTECTOR))
 								{
 									ic.Entry
@@ -1139,7 +1139,7 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.SHOP_ITEM, new Vector2(0, 114),
-										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_ITEM) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_ITEM) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuShopUI.IsNewGoods(E_MENU_SHOP_TYPE.ITEM))
 								{
 									ic.Entry
@@ -1147,7 +1147,7 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.SHOP_OFUSE, new Vector2(0, -11),
-										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_CHARGE) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_SHOP_CHARGE) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 							}
 						}
 						break;
@@ -1168,7 +1168,7 @@ public class MenuUI
 							{
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.LV_UP_BONUS, new Vector2(0, 364),
-										NgFlag.IsSet(GameFlag.LOCK_UI_HOME_LVUP_BONUS) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_HOME_LVUP_BONUS) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								if(MenuHomeUI.IsUsableFosterParam())
 								{
 									ic.Entry
@@ -1176,10 +1176,10 @@ public class MenuUI
 								}
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.LOGIN_BONUS, new Vector2(0, 239),
-										NgFlag.IsSet(GameFlag.LOCK_UI_HOME_LOGIN_BONUS) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_HOME_LOGIN_BONUS) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 								button.Entry
 									(	E_MENU_BUTTON_TYPE.OPTION, new Vector2(0, 114),
-										NgFlag.IsSet(GameFlag.LOCK_UI_HOME_OPTION) ? E_MENU_STATE.NOUSE : E_MENU_STATE.USE);
+										NgFlag.IsSet(GameFlag.LOCK_UI_HOME_OPTION) ? E_MENU_STATE.UNUSE : E_MENU_STATE.USE);
 							}
 						}
 						break;

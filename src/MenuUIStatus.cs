@@ -70,9 +70,9 @@ public class MenuUIStatus
 		// attack or magic, defence, speed, luck.
 		Vector2 paramPos = CalcDispPosParam() + posOffset;
 
-		// A job other than SWORDMAN or WIZARD draws nothing in this first row, but the row is
+		// A job other than WARRIOR or WIZARD draws nothing in this first row, but the row is
 		// still skipped below.
-		if( playerJobType == E_JOB_TYPE.SWORDMAN )
+		if( playerJobType == E_JOB_TYPE.WARRIOR )
 		{
 			int attack = BattleOperator.CalcAttack( battleParam, playerJobType );
 			NumberDrawer.Draw ( E_NUMBER_TYPE.L, attack, paramPos, fontCol, fontMergin, layer, E_NUMBER_POS.LEFT );
@@ -109,7 +109,7 @@ public class MenuUIStatus
 		// Right column of base stats; it starts at the same height as the left column and keeps
 		// the same 50-unit row step.
 		paramPos = CalcDispPosBaseParam() + posOffset;
-		if( playerJobType == E_JOB_TYPE.SWORDMAN )
+		if( playerJobType == E_JOB_TYPE.WARRIOR )
 		{
             int power = battleParam.mBase.mPower;
             int powerBase = BattleOperator.CalcPowerBaseWithoutPowerUp( battleParam );

@@ -158,7 +158,7 @@ public class NumberDrawer
     /// <param name="scale">拡大率</param>
     /// <param name="prefix">フィールド前方に文字列を描画</param>
     public static void Draw(E_NUMBER_TYPE type, int number, Vector2 fontPos, Color32 fontColor, Vector2 fontMergin,
-                            int fontLayer, E_NUMBER_POS numberPos, int digitNum = -1, float scale = 1.0f, E_NUMBER_PREFIX prefix = E_NUMBER_PREFIX.NONE, bool isZeroFill = false)
+                            int fontLayer, E_NUMBER_POS numberPos = E_NUMBER_POS.LEFT, int digitNum = -1, float scale = 1.0f, E_NUMBER_PREFIX prefix = E_NUMBER_PREFIX.NONE, bool isZeroFill = false)
     {
         NumberDrawer num = Instance;
         // Before Create or after Delete, drawing silently does nothing.

@@ -432,7 +432,7 @@ public class Pet : MonoBehaviour, BattleInterface, EventInterface
     {
         switch (eventNo)
         {
-            case E_EVENT_NO.WARP_IN:
+            case E_EVENT_NO.CHANGE_SCREEN:
                 // ワープ後の左を空けた中央に配置
                 mPos.x = mPosInit.x;
                 mSprite.SetPos(mPos);
@@ -499,7 +499,7 @@ public class Pet : MonoBehaviour, BattleInterface, EventInterface
                         break;
                 }
                 break;
-            case E_STATUS_CHANGE_TIMING.UPDATE:
+            case E_STATUS_CHANGE_TIMING.INTERVAL:
                 break;
             case E_STATUS_CHANGE_TIMING.END:
                 break;

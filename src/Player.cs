@@ -28,7 +28,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 	Effect2D				mEftMusou = null;			//!< 無双状態エフェクト
 	Effect2D				mEftDebuff			= null;	//!< 弱体エフェクト
 
-	BattleParam				mBattleParam		= null;	//!< バトルパラメータ
+	BattleParam				mBattleParam;				//!< バトルパラメータ
 	StatusChange			mStatusChange		= null;	//!< 状態変化
 
 	E_JOB_TYPE				mJobType			= E_JOB_TYPE.NONE;
@@ -639,8 +639,8 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 
 					// The plus mark is placed after the drawn base number and bonus number. Each
 					// case uses a different y offset for its stat row.
-					float sizeX = NumberDrawer.CalcDrawWidth(tmpPow  , E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
-					sizeX += NumberDrawer.CalcDrawWidth(tmpPowUp, E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
+					float sizeX = NumberDrawer.CalcDrawWidth(tmpPow  , E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
+					sizeX += NumberDrawer.CalcDrawWidth(tmpPowUp, E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
 					Vector2 posCor = new Vector2(sizeX, 0.0f);
 					
 					BattleUI.Instance.CreateEffectPlus(basePos + posCor);
@@ -662,8 +662,8 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					int tmpSpe = BattleOperator.CalcSpeedBaseWithoutPowerUp(mBattleParam);
 					int tmpSpeUp = mBattleParam.mTmp.mSpeedUp;
 
-					float sizeX = NumberDrawer.CalcDrawWidth(tmpSpe  , E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
-					sizeX += NumberDrawer.CalcDrawWidth(tmpSpeUp, E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
+					float sizeX = NumberDrawer.CalcDrawWidth(tmpSpe  , E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
+					sizeX += NumberDrawer.CalcDrawWidth(tmpSpeUp, E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
 					Vector2 posCor = new Vector2(sizeX, -100.0f);
 
 					BattleUI.Instance.CreateEffectPlus(basePos + posCor);
@@ -685,8 +685,8 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					int tmpVit = BattleOperator.CalcVitalBaseWithoutPowerUp(mBattleParam);
 					int tmpVitUp = mBattleParam.mTmp.mVitalUp;
 
-					float sizeX = NumberDrawer.CalcDrawWidth(tmpVit  , E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
-					sizeX += NumberDrawer.CalcDrawWidth(tmpVitUp, E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
+					float sizeX = NumberDrawer.CalcDrawWidth(tmpVit  , E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
+					sizeX += NumberDrawer.CalcDrawWidth(tmpVitUp, E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
 					Vector2 posCor = new Vector2(sizeX, -50.0f);
 
 					BattleUI.Instance.CreateEffectPlus(basePos + posCor);
@@ -708,8 +708,8 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					int tmpMag = BattleOperator.CalcMagicBaseWithoutPowerUp(mBattleParam);
 					int tmpMagUp = mBattleParam.mTmp.mMagicUp;
 
-					float sizeX = NumberDrawer.CalcDrawWidth(tmpMag  , E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
-					sizeX += NumberDrawer.CalcDrawWidth(tmpMagUp, E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
+					float sizeX = NumberDrawer.CalcDrawWidth(tmpMag  , E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
+					sizeX += NumberDrawer.CalcDrawWidth(tmpMagUp, E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
 					Vector2 posCor = new Vector2(sizeX, 0.0f);
 
 					BattleUI.Instance.CreateEffectPlus(basePos + posCor);
@@ -731,8 +731,8 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					int tmpLuc = BattleOperator.CalcLuckBaseWithoutPowerUp(mBattleParam);
 					int tmpLucUp = mBattleParam.mTmp.mLuckUp;
 
-					float sizeX = NumberDrawer.CalcDrawWidth(tmpLuc  , E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
-					sizeX += NumberDrawer.CalcDrawWidth(tmpLucUp, E_NUMBER_TYPE.NORMAL2, MenuCommon.FONT_MERGIN.x);
+					float sizeX = NumberDrawer.CalcDrawWidth(tmpLuc  , E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
+					sizeX += NumberDrawer.CalcDrawWidth(tmpLucUp, E_NUMBER_TYPE.L, MenuCommon.FONT_MERGIN.x);
 					Vector2 posCor = new Vector2(sizeX, -150.0f);
 
 					BattleUI.Instance.CreateEffectPlus(basePos + posCor);
@@ -778,7 +778,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 	
 	public void EventCallback(E_EVENT_NO eventNo, int index)
 	{
-		if (eventNo == E_EVENT_NO.WARP) {
+		if (eventNo == E_EVENT_NO.CHANGE_SCREEN) {
 			mPos.x = mPosInit.x;
 			mSprite.SetPos(mPos);
 		}
@@ -1003,7 +1003,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					SEPlayer.Play(E_SE_NO.CRITICAL, false);
 				}
 				else {
-					if (mJobType == E_JOB_TYPE.SWORD_MAN) {
+					if (mJobType == E_JOB_TYPE.WARRIOR) {
 						SEPlayer.Play(E_SE_NO.CUT, false);
 					}
 					else if (mJobType == E_JOB_TYPE.WIZARD) {
@@ -1066,7 +1066,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					// 状態変化情報取得.
 					if (mStatusChange.GetStatusChange(i, ref work)) {
 						E_STATUS_CHANGE_TYPE type = StatusChange.GetType(work.mStatus);
-						if (type == E_STATUS_CHANGE_TYPE.BAD) {
+						if (type == E_STATUS_CHANGE_TYPE.DEBUFF) {
 							return(true);
 						}
 					}
@@ -1099,7 +1099,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 		// ターンスタート直後.
 		if (timing == E_STATUS_CHANGE_TIMING.START) {
 			// 弱体エフェクト表示
-			if (type == E_STATUS_CHANGE_TYPE.BAD) {
+			if (type == E_STATUS_CHANGE_TYPE.DEBUFF) {
 				// Only one debuff effect is created, however many bad statuses are active. The
 				// IsCreate check stops it from being restarted for each one.
 				if ((mEftDebuff != null) && !mEftDebuff.IsCreate) {	// 作成中じゃないとき.
@@ -1144,13 +1144,13 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					battleUI.SetLogMsg(4013, E_BATTLE_LOG.NONE);
 				}
 			} break;
-			case E_STATUS_CHANGE.BLIND :		// やみ.
+			case E_STATUS_CHANGE.ONE_OR_EIGHT :		// やみ.
 			{
 				if (battleUI != null) {
 					battleUI.SetLogMsg(4014, E_BATTLE_LOG.NONE);
 				}
 			} break;
-			case E_STATUS_CHANGE.STOP :			// 停止.
+			case E_STATUS_CHANGE.THIEF :			// 停止.
 			{
 				if (mEftSurprise != null) {
 					float width = 64.0f;
@@ -1162,7 +1162,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					                          60, true, 0, new Vector2(0.0f, 0.0f));
 				}
 				
-				// While STOP is active the hero spends the first held item, whatever its effect.
+				// While THIEF is active the hero spends the first held item, whatever its effect.
 				UseItem(E_ITEM_EFFECT.NONE);
 				
 				if (battleUI != null) {
@@ -1177,7 +1177,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					battleUI.SetLogMsg(4016, E_BATTLE_LOG.NONE);
 				}
 			} break;
-			case E_STATUS_CHANGE.DOWN_MAGIC :	// 魔力低下.
+			case E_STATUS_CHANGE.UNUSE :	// 魔力低下.
 			{
 			} break;
 			case E_STATUS_CHANGE.DOWN_SPEED :	// 素早さ低下.
@@ -1240,7 +1240,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					battleUI.SetLogMsg(4025, E_BATTLE_LOG.NONE);
 				}
 				break;
-			case E_STATUS_CHANGE.PARAM_RESET :	 	// 能力リセット.
+			case E_STATUS_CHANGE.UNBIND_POWER_UP :	 	// 能力リセット.
 				{
 					GameData gd = GameData.Instance;
 					if (gd != null) {
@@ -1264,7 +1264,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 					battleUI.SetLogMsg(4027, E_BATTLE_LOG.NONE);
 				}
 				break;
-			case E_STATUS_CHANGE.DROP_PET :	 	// ペットがドロップした.
+			case E_STATUS_CHANGE.UNBIND_PET :	 	// ペットがドロップした.
 				{
 					GameData gd = GameData.Instance;
 					if (gd != null) {
@@ -1312,7 +1312,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 				break;
 			case E_STATUS_CHANGE.CURSE :		// 呪い.
 				break;
-			case E_STATUS_CHANGE.BLIND :		// やみ.
+			case E_STATUS_CHANGE.ONE_OR_EIGHT :		// やみ.
 				break;
 			case E_STATUS_CHANGE.REGENE :		// 再生.
 				// ダメージ計算.
@@ -1332,7 +1332,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 		// 状態異常終了直後.
 		else if (timing == E_STATUS_CHANGE_TIMING.END) {
 			// 弱体エフェクト終了.
-			if (type == E_STATUS_CHANGE_TYPE.BAD) {
+			if (type == E_STATUS_CHANGE_TYPE.DEBUFF) {
 				// 弱体．最後の1つの時、エフェクトを削除.
 				int num = mStatusChange.GetDebuffStatusNum();	// 終了直後なのでここには1が渡る.
 				if (num <= 1 ) {
@@ -1360,15 +1360,15 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 				// 計算終わり.
 				BattleOperator.CalcEndCurse(GetBattleInterface(), curseParamIndex);
 				break;
-			case E_STATUS_CHANGE.BLIND :		// やみ.
+			case E_STATUS_CHANGE.ONE_OR_EIGHT :		// やみ.
 				break;
-			case E_STATUS_CHANGE.STOP :		// 停止.
+			case E_STATUS_CHANGE.THIEF :		// 停止.
 				break;
 				
 			case E_STATUS_CHANGE.DOWN_VITAL :	// 体力低下.
 				BattleOperator.CalcEndDownVital(GetBattleInterface());
 				break;
-			case E_STATUS_CHANGE.DOWN_MAGIC :	// 魔力低下.
+			case E_STATUS_CHANGE.UNUSE :	// 魔力低下.
 				break;
 			case E_STATUS_CHANGE.DOWN_SPEED :	// 素早さ低下.
 				BattleOperator.CalcEndDownSpeed(GetBattleInterface());
@@ -1393,11 +1393,11 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 				break;
 			case E_STATUS_CHANGE.NO_GOLD_DROP :	 	// ゴールド入手できない.
 				break;
-			case E_STATUS_CHANGE.PARAM_RESET :	 	// 能力リセット.
+			case E_STATUS_CHANGE.UNBIND_POWER_UP :	 	// 能力リセット.
 				break;
 			case E_STATUS_CHANGE.DEATH_MARCH :	 	// 死神の行進.
 				break;
-			case E_STATUS_CHANGE.DROP_PET :	 	// ペットがドロップした.
+			case E_STATUS_CHANGE.UNBIND_PET :	 	// ペットがドロップした.
 				break;
 			}
 		}
@@ -1582,7 +1582,7 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 						SetAnim(E_ANIM_NO.ATTACK);
 					}
 				}
-				else if (mJobType == E_JOB_TYPE.SWORD_MAN) {
+				else if (mJobType == E_JOB_TYPE.WARRIOR) {
 					if (IsKillerTechnique()) {
 
 						// 切り上げエフェクト.
@@ -1781,4 +1781,11 @@ public class Player : MonoBehaviour, BattleInterface,IEffect2DActor,EventInterfa
 		Vector2 speed = (mSpeed1 + mSpeed2 + mSpeed3 + mSpeed4) * mSpeedCor2;
 		return(speed);
 	}
+}
+
+/// <summary>
+/// ビューパラメータ (the type of Player.mViewParam, which nothing reads).
+/// </summary>
+public class ViewParam
+{
 }

@@ -188,6 +188,14 @@ namespace TalvoVel
             }
         }
 
+        // キャッシュしているデータを名前で検索する (false and null when absent or of another type)
+        public bool SearchAsset<T>(string name, out T asset) where T : UnityEngine.Object
+        {
+            NgResourceData data;
+            asset = mDic.TryGetValue(name, out data) ? data.ResObj as T : null;
+            return (asset != null);
+        }
+
         /*---------------------------------------------
          * ローカル関数
          --------------------------------------------*/

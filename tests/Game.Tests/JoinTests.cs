@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using TalvoVel;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// A value sent under one name reaches the code that waits for it: battle callbacks, the screen change,
+/// assets searched by name.
+/// </summary>
+public class JoinTests
+{
+	[Fact]
+	public void BattleCallbackReachesTheEnemyAnimationForAnAttackAndForDamage()
+	{
+		Fresh.Run(() =>
+		{
+			Boot();
+			ParamTableData param = new ParamTableData();
+			Assert.True(ParamTableEnemy.GetParamTableData(0, ref param));
+			Texture(string.Format("tex_zako{0:D2}", param.mTexIndex));
+			GameObject obj = new GameObject("Enemy");
+			obj.AddComponent("Enemy");
+			Enemy enemy = obj.GetComponent<Enemy>();
+			enemy.EnemyNo = 0;
+			enemy.Pos = new Vector2(100.0f, CharaDef.CHARA_BASE_Y_POS);
+			Frames(1);
+
+			// BattleOperator sends ATTACK to the attacker: the attack clip starts and hits on its 20th frame.
+			enemy.BattleCallback(E_BATTLE_CB.ATTACK);
+			Assert.False(enemy.IsEndAttack());
+			for (int i = 1; i < 20; i++)
+			{
+				Assert.False(enemy.IsHitFrame(false, false, false));
+			}
+			Assert.True(enemy.IsHitFrame(false, false, false));
+			Frames(120);
+			Assert.True(enemy.IsEndAttack());
+
+			// ExecDamage sends DAMAGE to the one hit: the damage clip starts and the sprite is knocked back.
+			enemy.BattleCallback(E_BATTLE_CB.DAMAGE);
+			Assert.False(enemy.IsEndDamage());
+			Frames(1);
+			Assert.True(enemy.Sprite.GetPos().x > enemy.Pos.x);
+			Frames(120);
+			Assert.True(enemy.IsEndDamage());
+			Assert.Equal(enemy.Pos.x, enemy.Sprite.GetPos().x);
+		});
+	}
+
+	[Fact]
+	public void ScreenChangePutsThePlayerAndPetBackAtTheLeftEdge()
+	{
+		Fresh.Run(() =>
+		{
+			Boot();
+			GameData.Create(null);
+			BattleParam param = GameData.Instance.PlayerBattleParam;
+			param.mVital.mHP = 100;
+			GameData.Instance.PlayerBattleParam = param;
+			EmptyItemTables();
+			Texture("tex_player00");
+			Texture("tex_zako00");
+			Texture("tex_UI_battle000");
+			EventManage.Create(null);
+
+			GameObject playerObj = new GameObject("Player");
+			playerObj.AddComponent("Player");
+			Player player = playerObj.GetComponent<Player>();
+			player.PosInit = new Vector2(-GameManage.BASE_DISPLAY_SIZE.x * 0.5f - 64f, CharaDef.CHARA_BASE_Y_POS);
+			GameObject petObj = new GameObject("Pet");
+			petObj.AddComponent("Pet");
+			Pet pet = petObj.GetComponent<Pet>();
+			pet.PosInit = new Vector2(player.PosInit.x - 80f, CharaDef.CHARA_BASE_Y_POS);
+			Frames(20);
+			Assert.True(player.GetPos().x > player.PosInit.x);
+			Assert.True(pet.GetPos().x > pet.PosInit.x);
+
+			EventManage.Instance.StartEvent(E_EVENT_NO.CHANGE_SCREEN);
+			for (int i = 0; i < 300 && EventManage.Instance.IsUnderEvent(); i++)
+			{
+				Frames(1);
+			}
+			Assert.False(EventManage.Instance.IsUnderEvent());
+			Assert.Equal(player.PosInit.x, player.GetPos().x);
+			Assert.Equal(pet.PosInit.x, pet.GetPos().x);
+		});
+	}
+
+	[Fact]
+	public void SearchAssetFindsALoadedAssetAndNotAMissingOne()
+	{
+		Fresh.Run(() =>
+		{
+			NgResourceAlias.Create();
+			NgResouce.Create();
+			NgSpriteMaterialDB.Create();
+			NgAudioDB.Create();
+			Assert.True(NgResouce.Instance.LoadFolderFromResource("testload"));
+
+			TextAsset data = null;
+			Assert.True(NgResouce.Instance.SearchAsset<TextAsset>("data_test", out data));
+			Assert.Equal(6, data.bytes.Length);
+			Texture2D tex;
+			Assert.True(NgResouce.Instance.SearchAsset("tex_test", out tex));
+			Assert.Equal(64, tex.width);
+
+			Assert.False(NgResouce.Instance.SearchAsset("no_such_asset", out data));
+			Assert.Null(data);
+			NgResouce.Instance.UnLoadFolderFromResource("testload");
+			Assert.False(NgResouce.Instance.SearchAsset("data_test", out data));
+			Assert.Null(data);
+		});
+	}
+
+	/// <summary>
+	/// The framework part of GameManage.Awake.
+	/// </summary>
+	private static void Boot()
+	{
+		GameObject root = new GameObject("GameManage");
+		NgSpriteManage.Create(root);
+		NgCamera2D.Create(GameManage.HALF_DISPLAY_SIZE.y);
+		NgResourceAlias.Create();
+		NgResouce.Create();
+		NgAudioDB.Create();
+		NgInput.Create();
+		NgSpriteMaterialDB.Create();
+		NgSpriteDetectCollide.Create();
+		NgFade.Create(640, 1136);
+		NgBGMPlayer.Create(root);
+		NgSEPlayer.Create(root, 8);
+	}
+
+	/// <summary>
+	/// Runs frames with the work GameManage and GameBehaviour do each frame for the parts made here.
+	/// </summary>
+	private static void Frames(int count)
+	{
+		for (int i = 0; i < count; i++)
+		{
+			Engine.Frame();
+			NgFade.Instance.Update();
+			NgSpriteManage.Instance.Update();
+			if (EventManage.Instance != null)
+			{
+				EventManage.Instance.Update();
+			}
+			NgSpriteManage.Instance.LateUpdate();
+		}
+	}
+
+	/// <summary>
+	/// A blank texture registered under the name the code asks for.
+	/// </summary>
+	private static void Texture(string name)
+	{
+		NgSpriteMaterialDB.Instance.Entry(name, new Texture2D(512, 512, TextureFormat.RGB24, false));
+	}
+
+	/// <summary>
+	/// The player names its items through ItemDataBase, which reads the item, weapon and protector
+	/// tables: empty ones are written beside the program and loaded.
+	/// </summary>
+	private static void EmptyItemTables()
+	{
+		string dir = Path.Combine(AppContext.BaseDirectory, "Resources", "jointest");
+		Directory.CreateDirectory(dir);
+		foreach (string name in new string[] { "item", "weapon", "protector" })
+		{
+			File.WriteAllBytes(Path.Combine(dir, name + ".bytes"), new byte[0]);
+		}
+		Assert.True(NgResouce.Instance.LoadFolderFromResource("jointest"));
+		ItemDataBase.Create();
+	}
+}
