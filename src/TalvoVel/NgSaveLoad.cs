@@ -86,7 +86,8 @@ namespace TalvoVel
          *****************************************/
         public MemoryStream Load(string filename, CallbackDecrypt dec = null, string password = null)
         {
-            if (filename == null)
+            // A file that is not there yet (an empty slot) gives null, as no name does.
+            if (filename == null || !File.Exists(DEFAULT_PATH + "/" + filename))
             {
                 return null;
             }

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using TalvoVel;
 using UnityEngine;
 using Xunit;
@@ -18,7 +16,6 @@ public class JoinTests
 			Boot();
 			ParamTableData param = new ParamTableData();
 			Assert.True(ParamTableEnemy.GetParamTableData(0, ref param));
-			Texture(string.Format("tex_zako{0:D2}", param.mTexIndex));
 			GameObject obj = new GameObject("Enemy");
 			obj.AddComponent("Enemy");
 			Enemy enemy = obj.GetComponent<Enemy>();
@@ -58,10 +55,7 @@ public class JoinTests
 			BattleParam param = GameData.Instance.PlayerBattleParam;
 			param.mVital.mHP = 100;
 			GameData.Instance.PlayerBattleParam = param;
-			EmptyItemTables();
-			Texture("tex_player00");
-			Texture("tex_zako00");
-			Texture("tex_UI_battle000");
+			ItemDataBase.Create();
 			EventManage.Create(null);
 
 			GameObject playerObj = new GameObject("Player");
@@ -114,7 +108,7 @@ public class JoinTests
 	}
 
 	/// <summary>
-	/// The framework part of GameManage.Awake.
+	/// The framework part of GameManage.Awake, with the "init" resources.
 	/// </summary>
 	private static void Boot()
 	{
@@ -130,6 +124,7 @@ public class JoinTests
 		NgFade.Create(640, 1136);
 		NgBGMPlayer.Create(root);
 		NgSEPlayer.Create(root, 8);
+		NgResouce.Instance.LoadFolderFromResource("init");
 	}
 
 	/// <summary>
@@ -148,29 +143,5 @@ public class JoinTests
 			}
 			NgSpriteManage.Instance.LateUpdate();
 		}
-	}
-
-	/// <summary>
-	/// A blank texture registered under the name the code asks for.
-	/// </summary>
-	private static void Texture(string name)
-	{
-		NgSpriteMaterialDB.Instance.Entry(name, new Texture2D(512, 512, TextureFormat.RGB24, false));
-	}
-
-	/// <summary>
-	/// The player names its items through ItemDataBase, which reads the item, weapon and protector
-	/// tables: empty ones are written beside the program and loaded.
-	/// </summary>
-	private static void EmptyItemTables()
-	{
-		string dir = Path.Combine(AppContext.BaseDirectory, "Resources", "jointest");
-		Directory.CreateDirectory(dir);
-		foreach (string name in new string[] { "item", "weapon", "protector" })
-		{
-			File.WriteAllBytes(Path.Combine(dir, name + ".bytes"), new byte[0]);
-		}
-		Assert.True(NgResouce.Instance.LoadFolderFromResource("jointest"));
-		ItemDataBase.Create();
 	}
 }
