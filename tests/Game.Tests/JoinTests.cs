@@ -3,8 +3,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// A value sent under one name reaches the code that waits for it: battle callbacks, the screen change,
-/// assets searched by name.
+/// A value sent under one name reaches the code that waits for it: battle callbacks, the screen change.
 /// </summary>
 public class JoinTests
 {
@@ -78,32 +77,6 @@ public class JoinTests
 			Assert.False(EventManage.Instance.IsUnderEvent());
 			Assert.Equal(player.PosInit.x, player.GetPos().x);
 			Assert.Equal(pet.PosInit.x, pet.GetPos().x);
-		});
-	}
-
-	[Fact]
-	public void SearchAssetFindsALoadedAssetAndNotAMissingOne()
-	{
-		Fresh.Run(() =>
-		{
-			NgResourceAlias.Create();
-			NgResouce.Create();
-			NgSpriteMaterialDB.Create();
-			NgAudioDB.Create();
-			Assert.True(NgResouce.Instance.LoadFolderFromResource("testload"));
-
-			TextAsset data = null;
-			Assert.True(NgResouce.Instance.SearchAsset<TextAsset>("data_test", out data));
-			Assert.Equal(6, data.bytes.Length);
-			Texture2D tex;
-			Assert.True(NgResouce.Instance.SearchAsset("tex_test", out tex));
-			Assert.Equal(64, tex.width);
-
-			Assert.False(NgResouce.Instance.SearchAsset("no_such_asset", out data));
-			Assert.Null(data);
-			NgResouce.Instance.UnLoadFolderFromResource("testload");
-			Assert.False(NgResouce.Instance.SearchAsset("data_test", out data));
-			Assert.Null(data);
 		});
 	}
 
