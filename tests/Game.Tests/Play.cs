@@ -53,15 +53,28 @@ public static class Play
 		Tap(0, 300 - 240 * slot, 200);
 	}
 
-	/// <summary>A new game in an empty slot: the class, then the story screen, to the town.</summary>
-	public static void NewGame(int slot, E_JOB_TYPE job)
+	/// <summary>A new game in an empty slot: the class, then the story screen, to the town. A change given
+	/// is made to the new game's data as the town loads, before the town saves the slot.</summary>
+	public static void NewGame(int slot, E_JOB_TYPE job, Action<GameData> change = null)
 	{
 		ToSaveSlots();
 		TapSlot(slot);
 		Tap(0, job == E_JOB_TYPE.WARRIOR ? 200 : -300, 200);
 		Tap(0, 0, 200);
-		Tap(0, 0, 200);
+		Tap(0, 0, 0);
 		Until(() => Application.loadedLevelName == "field00");
+		if (change != null)
+		{
+			change(GameData.Instance);
+		}
 		Frames(10);
+	}
+
+	/// <summary>Continues the game in a filled save slot (0-3), to the town.</summary>
+	public static void Continue(int slot)
+	{
+		ToSaveSlots();
+		TapSlot(slot);
+		Until(() => Application.loadedLevelName == "field00");
 	}
 }
