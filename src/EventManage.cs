@@ -1283,47 +1283,47 @@ public class EventManage
 							{
 								mTexName = "tex_boss_destroy_04";
 								nextSeqNo = 3;
-								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_03);
+								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_04);
 							}
 							break;
 						}
 						case(5):
 						{
-							if(!NgFlag.IsSet(GameFlag.EVENT_BOSS_DESTROY_04))
-							{
-								mTexName = "tex_boss_destroy_05";
-								nextSeqNo = 3;
-								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_04);
-							}
-							break;
-						}
-						case(6):
-						{
 							if(!NgFlag.IsSet(GameFlag.EVENT_BOSS_DESTROY_05))
 							{
-								mTexName = "tex_boss_destroy_06";
+								mTexName = "tex_boss_destroy_05";
 								nextSeqNo = 3;
 								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_05);
 							}
 							break;
 						}
-						case(7):
+						case(6):
 						{
 							if(!NgFlag.IsSet(GameFlag.EVENT_BOSS_DESTROY_06))
 							{
-								mTexName = "tex_boss_destroy_07";
+								mTexName = "tex_boss_destroy_06";
 								nextSeqNo = 3;
 								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_06);
 							}
 							break;
 						}
-						case(8):
+						case(7):
 						{
 							if(!NgFlag.IsSet(GameFlag.EVENT_BOSS_DESTROY_07))
 							{
-								mTexName = "tex_boss_destroy_08";
+								mTexName = "tex_boss_destroy_07";
 								nextSeqNo = 3;
 								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_07);
+							}
+							break;
+						}
+						case(8):
+						{
+							if(!NgFlag.IsSet(GameFlag.EVENT_BOSS_DESTROY_08))
+							{
+								mTexName = "tex_boss_destroy_08";
+								nextSeqNo = 3;
+								NgFlag.SetFlag(GameFlag.EVENT_BOSS_DESTROY_08);
 							}
 							break;
 						}

@@ -10,7 +10,8 @@ public static class Play
 {
 	public static void Start()
 	{
-		Engine.LoadFirstScene();
+		// Naming GameManage here loads the game's assembly, where the first scene looks for it by name.
+		Assert.IsType<GameManage>(Engine.LoadFirstScene());
 	}
 
 	public static void Frames(int count)
@@ -53,15 +54,17 @@ public static class Play
 		Tap(0, 300 - 240 * slot, 200);
 	}
 
-	/// <summary>A new game in an empty slot: the class, then the story screen, to the town. A change given
-	/// is made to the new game's data as the town loads, before the town saves the slot.</summary>
+	/// <summary>
+	/// A new game in an empty slot: the class, then the story screen, to the town. An optional change edits
+	/// GameData before the town is built, so the town's entry saves it (when it leaves no lesson to run).
+	/// </summary>
 	public static void NewGame(int slot, E_JOB_TYPE job, Action<GameData> change = null)
 	{
 		ToSaveSlots();
 		TapSlot(slot);
 		Tap(0, job == E_JOB_TYPE.WARRIOR ? 200 : -300, 200);
 		Tap(0, 0, 200);
-		Tap(0, 0, 0);
+		Tap(0, 0, 1);
 		Until(() => Application.loadedLevelName == "field00");
 		if (change != null)
 		{
@@ -70,11 +73,54 @@ public static class Play
 		Frames(10);
 	}
 
-	/// <summary>Continues the game in a filled save slot (0-3), to the town.</summary>
-	public static void Continue(int slot)
+	/// <summary>Continues from the filled slot, to the town.</summary>
+	public static void ContinueToTown(int slot)
 	{
 		ToSaveSlots();
 		TapSlot(slot);
 		Until(() => Application.loadedLevelName == "field00");
+		Frames(60);
+	}
+
+	/// <summary>
+	/// From the town: the Dungeon tab, the world and the row of dungeon d (1-48; a list is swiped to its end
+	/// when the row lies past its first screen), the loop count raised to loops, then Yes, into the field.
+	/// </summary>
+	public static void PickDungeon(int d, int loops = 1)
+	{
+		int world = d > 43 ? 9 : Math.Min((d - 1) / 5, 8);
+		int row = d - 1 - (world == 9 ? 43 : world * 5);
+		int shown = world;
+		Tap(-256, -500);
+		if (world >= 6)
+		{
+			SwipeUp();
+			shown -= MenuDungeonUI.CountOpenStage() - 6;
+		}
+		Tap(shown % 2 == 0 ? -140 : 140, -220 - 80 * (shown / 2));
+		if (row >= 3)
+		{
+			SwipeUp();
+			row -= MenuDungeonUI.CountOpenDungeon(world) - 3;
+		}
+		Tap(0, -220 - 80 * row);
+		for (int i = 1; i < loops; i++)
+		{
+			Tap(157, 220);
+		}
+		Tap(-100, -80);
+		Until(() => Application.loadedLevelName != "field00", 600);
+	}
+
+	/// <summary>A drag upwards above the menu rows, which scrolls a list to its end.</summary>
+	private static void SwipeUp()
+	{
+		Engine.QueueEvent(Engine.frameCount, "down", 320, 408);
+		for (int i = 1; i <= 20; i++)
+		{
+			Engine.QueueEvent(Engine.frameCount + i, "move", 320, 408 + 10 * i);
+		}
+		Engine.QueueEvent(Engine.frameCount + 21, "up", 320, 608);
+		Frames(60);
 	}
 }

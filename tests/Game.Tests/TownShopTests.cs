@@ -29,7 +29,7 @@ public class TownShopTests
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); g.SetMoney(200); }), dir);
 		Fresh.Run(() =>
 		{
-			Play.Continue(0);
+			Play.ContinueToTown(0);
 			Assert.True(TutorialSystem.IsTutorial(E_TUTORIAL_NO.SHOP));
 			CloseDialog();
 			Play.Tap(128, -500);
@@ -59,7 +59,7 @@ public class TownShopTests
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); g.SetMoney(100); }), dir);
 		Fresh.Run(() =>
 		{
-			Play.Continue(0);
+			Play.ContinueToTown(0);
 			CloseDialog();
 			Play.Tap(128, -500);
 			Play.Tap(70, 364);
@@ -88,7 +88,7 @@ public class TownShopTests
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { for (int i = 1; i <= 6; i++) NgFlag.SetFlag(i); }), dir);
 		Fresh.Run(() =>
 		{
-			Play.Continue(0);
+			Play.ContinueToTown(0);
 			string failed = null;
 			GoogleIAB.purchaseFailed += (error, cancelled) => failed = error;
 			BattleParam before = GameData.Instance.PlayerBattleParam;
@@ -117,7 +117,7 @@ public class TownShopTests
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); NgFlag.SetFlag(GameFlag.STAGE_002); }), dir);
 		Fresh.Run(() =>
 		{
-			Play.Continue(0);
+			Play.ContinueToTown(0);
 			Assert.True(TutorialSystem.IsTutorial(E_TUTORIAL_NO.PET));
 			CloseDialog();
 			Play.Tap(0, -500);
@@ -148,7 +148,7 @@ public class TownShopTests
 		}), dir);
 		Fresh.Run(() =>
 		{
-			Play.Continue(0);
+			Play.ContinueToTown(0);
 			BattleParam before = GameData.Instance.PlayerBattleParam;
 			CloseDialog();
 			Play.Tap(256, -500);
@@ -186,7 +186,7 @@ public class TownShopTests
 		}), dir);
 		Fresh.Run(() =>
 		{
-			Play.Continue(0);
+			Play.ContinueToTown(0);
 			Assert.True(TutorialSystem.IsTutorial(E_TUTORIAL_NO.ITEM));
 			CloseDialog();
 			Play.Tap(128, -500);
