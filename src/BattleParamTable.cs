@@ -27,7 +27,7 @@ public class BattleParamTable
 	public static readonly BattleParam[] ENEMY_PARAM_TBL =
 	{
 		// fields 1-5
-		new BattleParam( 12, 4, 6, 0, 3, 20, 1, 2, 5, 0 ),
+		new BattleParam( 12, 4, 6, 0, 3, 20, 1, 2, 15, 0 ),	// 15 a head: the first clear of dungeon 1 (nine) pays the 130 of the shop lesson
 		new BattleParam( 13, 5, 8, 0, 4, 26, 2, 3, 15, 0 ),
 		new BattleParam( 14, 5, 8, 0, 5, 30, 3, 4, 29, 1 ),
 		new BattleParam( 15, 6, 10, 0, 6, 36, 4, 5, 46, 1 ),

@@ -123,4 +123,52 @@ public static class Play
 		Engine.QueueEvent(Engine.frameCount + 21, "up", 320, 608);
 		Frames(60);
 	}
+
+	/// <summary>Waits for a lesson's dialog (it sets LOCK_UI_ALL1) and taps its button, 120 below the dialog.</summary>
+	public static void TapLessonDialog(float buttonY)
+	{
+		Until(() => NgFlag.IsSet(GameFlag.LOCK_UI_ALL1));
+		Tap(0, buttonY);
+	}
+
+	/// <summary>
+	/// A new game through the first lesson (DUNGEON): its dialogs, the Dungeon tab, world 1, dungeon 1
+	/// and Yes, which departs for dungeon 1. The game plays the run by itself and comes back to the town
+	/// with dungeon 1 cleared (135 money), where the SHOP lesson has just started (saving is off).
+	/// </summary>
+	public static void PastDungeonTutorial(int slot, E_JOB_TYPE job)
+	{
+		NewGame(slot, job);
+		TapLessonDialog(-20);
+		Tap(-256, -500);
+		TapLessonDialog(-120);
+		Tap(-140, -220);
+		TapLessonDialog(-120);
+		Tap(0, -220);
+		TapLessonDialog(-120);
+		Tap(-100, -80);
+		Until(() => Application.loadedLevelName == "field00" && NgFlag.IsSet(1), 6000);
+		Frames(10);
+	}
+
+	/// <summary>
+	/// PastDungeonTutorial, then the SHOP lesson: Shop tab, weapon shop, weapon 1, buy, Shop tab, armour
+	/// shop, protector 1, buy and the last dialog. Ends in the town with no lesson running (saving on);
+	/// Dungeon, Shop (weapons, armour) and Home are open, the rest stays locked for later lessons.
+	/// </summary>
+	public static void PastShopTutorial(int slot, E_JOB_TYPE job)
+	{
+		PastDungeonTutorial(slot, job);
+		TapLessonDialog(-20);
+		Tap(128, -500);
+		Tap(70, 364);
+		Tap(-170, 334);
+		Tap(0, -95);
+		Tap(128, -500);
+		Tap(67, 239);
+		Tap(-170, 334);
+		Tap(0, -95);
+		TapLessonDialog(-20);
+		Until(() => !TutorialSystem.IsTutorial());
+	}
 }
