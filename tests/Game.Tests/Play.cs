@@ -171,4 +171,24 @@ public static class Play
 		TapLessonDialog(-20);
 		Until(() => !TutorialSystem.IsTutorial());
 	}
+
+	/// <summary>
+	/// From the town after a new game, the first tutorial lesson: its dialogs, the dungeon tab, world 1,
+	/// dungeon 1 and Yes, to the field01 scene. Another dungeon of world 1 (a later row a new game
+	/// does not list yet) is put in GameData in place of dungeon 1 before Yes.
+	/// </summary>
+	public static void ToFirstDungeon(int dungeon = 1)
+	{
+		Until(() => NgFlag.IsSet(GameFlag.LOCK_UI_ALL1));
+		Tap(0, -20);
+		Tap(-256, -500);
+		Tap(0, -120);
+		Tap(-140, -220);
+		Tap(0, -120);
+		Tap(0, -220);
+		GameData.Instance.SetFieldNo(dungeon);
+		Tap(0, -120);
+		Tap(-100, -80);
+		Until(() => Application.loadedLevelName == "field01", 300);
+	}
 }
