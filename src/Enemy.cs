@@ -77,7 +77,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 	}
 
 	public bool IsDead {
-		get { return this.mIsDead; }
+		get { return this.mBattleParam.mVital.mHP <= 0; }
 	}
 
 	public bool	IsLastEnemy {
@@ -731,7 +731,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 	{
 		switch (cb)
 		{
-		case E_BATTLE_CB.BATTLE_START:
+		case E_BATTLE_CB.TURN_START:
 			if (mHPBar != null)
 			{
 				mHPBar.SetActive(true);
@@ -1282,7 +1282,7 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 	// 必殺技かどうか判定(アニメ時だけ正しい)
 	public	bool	IsMotionKillerTechnique()
 	{
-		// This reads the action chosen at the last BATTLE_START, so it is only meaningful between
+		// This reads the action chosen at the last TURN_START, so it is only meaningful between
 		// that callback and the end of the turn's animation.
 		return (mAIWork.mAction == E_ENEMY_AI_ACTION.KILLER_TECHNIQUE);
 	}

@@ -8,6 +8,32 @@ using Xunit;
 public class FieldTests
 {
 	[Fact]
+	public void ANewWarriorWalksDungeonOneWinsEveryFightAndBringsTheChestsHome()
+	{
+		Fresh.Run(() =>
+		{
+			Random.InitState(3);
+			Play.NewGame(0, E_JOB_TYPE.WARRIOR);
+			Play.ToFirstDungeon();
+			Assert.Equal(26, GameData.Instance.PlayerBattleParam.mVital.mStamina);
+
+			// The last enemy of the last screen falls: the stage-clear show starts before the walk out.
+			Play.Until(() => EventManage.Instance != null && EventManage.Instance.EventNo == E_EVENT_NO.BOSS_DESTROY, 3000);
+			Assert.Equal(2, GameData.Instance.FieldIndex);
+			Assert.Equal(2, GameData.Instance.TreasureItem.GetItemNum(E_ITEM_TYPE.PET));
+			Play.Until(() => Application.loadedLevelName == "field00", 600);
+
+			GameData data = GameData.Instance;
+			Assert.True(NgFlag.IsSet(GameFlag.STAGE_001));
+			Assert.Equal(2, data.PlayerBattleParam.mLV.mLV);
+			Assert.Equal(18, data.PlayerBattleParam.mLV.mExperience);
+			Assert.Equal(1, data.PlayerBattleParam.mLV.mBonus);
+			Assert.Equal(135, data.GetMoney());
+			Assert.Equal(3, data.GetOwnItemNum(new Item(E_ITEM_TYPE.PET, 0, 1)));
+		});
+	}
+
+	[Fact]
 	public void ADefeatLeavesTheLootAndThePetInGravesWhichTheNextRunRecovers()
 	{
 		Fresh.Run(() =>
@@ -57,6 +83,7 @@ public class FieldTests
 			Play.NewGame(0, E_JOB_TYPE.WARRIOR);
 			Play.ToFirstDungeon();
 			Play.Until(() => EventManage.Instance.EventNo == E_EVENT_NO.ENCOUNT, 600);
+			// Before the loop lesson the gauge refuses the tap.
 			Play.Tap(149, 10, 30);
 			Assert.Equal("field01", Application.loadedLevelName);
 			Assert.False(GameData.Instance.IsEscapePrepair);
@@ -94,7 +121,25 @@ public class FieldTests
 			Assert.Equal(3, GameData.Instance.FieldIndex);
 			Play.Until(() => Application.loadedLevelName == "field00", 3000);
 			Assert.Equal(1, GameData.Instance.GetOwnItemNum(new Item(E_ITEM_TYPE.WEAPON, 3, 1)));
-			Assert.True(NgFlag.IsSet(GameFlag.NEW_WEAPON_GET_00 + 3));
+			Assert.True(NgFlag.IsSet(GameFlag.NEW_WEAPON_GET_03));
+		});
+	}
+
+	[Fact]
+	public void TheBossOfDungeonFivePoisonsTheHeroAndTheCureInTheSlotIsUsedByItself()
+	{
+		Fresh.Run(() =>
+		{
+			Random.InitState(1);
+			Play.NewGame(0, E_JOB_TYPE.WARRIOR);
+			Strengthen(7);
+			GameData.Instance.EquipItem1 = new Item(E_ITEM_TYPE.ITEM, 18, 1);
+			Play.ToFirstDungeon(5);
+
+			// The boss picks its action each turn; its skill slot comes round on the fourth turn.
+			Play.Until(() => Application.loadedLevelName == "field00", 8000);
+			Assert.True(NgFlag.IsSet(GameFlag.STAGE_005));
+			Assert.True(GameData.Instance.EquipItem1.IsNone);
 		});
 	}
 

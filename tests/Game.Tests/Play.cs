@@ -132,21 +132,14 @@ public static class Play
 	}
 
 	/// <summary>
-	/// A new game through the first lesson (DUNGEON): its dialogs, the Dungeon tab, world 1, dungeon 1
-	/// and Yes, which departs for dungeon 1. The game plays the run by itself and comes back to the town
-	/// with dungeon 1 cleared (135 money), where the SHOP lesson has just started (saving is off).
+	/// A new game through the first lesson (DUNGEON) and its departure for dungeon 1. The game plays the
+	/// run by itself and comes back to the town with dungeon 1 cleared (135 money), where the SHOP lesson
+	/// has just started (saving is off).
 	/// </summary>
 	public static void PastDungeonTutorial(int slot, E_JOB_TYPE job)
 	{
 		NewGame(slot, job);
-		TapLessonDialog(-20);
-		Tap(-256, -500);
-		TapLessonDialog(-120);
-		Tap(-140, -220);
-		TapLessonDialog(-120);
-		Tap(0, -220);
-		TapLessonDialog(-120);
-		Tap(-100, -80);
+		ToFirstDungeon();
 		Until(() => Application.loadedLevelName == "field00" && NgFlag.IsSet(1), 6000);
 		Frames(10);
 	}
@@ -173,21 +166,19 @@ public static class Play
 	}
 
 	/// <summary>
-	/// From the town after a new game, the first tutorial lesson: its dialogs, the dungeon tab, world 1,
-	/// dungeon 1 and Yes, to the field01 scene. Another dungeon of world 1 (a later row a new game
-	/// does not list yet) is put in GameData in place of dungeon 1 before Yes.
+	/// In the town's first lesson (DUNGEON): its dialogs, the Dungeon tab, world 1, the first dungeon row
+	/// and Yes, which departs for the dungeon given (set in GameData as the row is taken; 1 by default).
 	/// </summary>
 	public static void ToFirstDungeon(int dungeon = 1)
 	{
-		Until(() => NgFlag.IsSet(GameFlag.LOCK_UI_ALL1));
-		Tap(0, -20);
+		TapLessonDialog(-20);
 		Tap(-256, -500);
-		Tap(0, -120);
+		TapLessonDialog(-120);
 		Tap(-140, -220);
-		Tap(0, -120);
+		TapLessonDialog(-120);
 		Tap(0, -220);
 		GameData.Instance.SetFieldNo(dungeon);
-		Tap(0, -120);
+		TapLessonDialog(-120);
 		Tap(-100, -80);
 		Until(() => Application.loadedLevelName == "field01", 300);
 	}
