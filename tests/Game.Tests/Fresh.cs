@@ -23,6 +23,12 @@ public static class Fresh
 		}
 	}
 
+	/// <summary>A new empty save folder, for runs that share one.</summary>
+	public static string NewFolder()
+	{
+		return Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+	}
+
 	public static void Run(Action body, string dataDir = null)
 	{
 		Context context = new Context();
@@ -32,7 +38,7 @@ public static class Fresh
 			MethodBase method = tests.ManifestModule.ResolveMethod(body.Method.MetadataToken);
 			object target = method.IsStatic ? null : Activator.CreateInstance(method.DeclaringType, true);
 			Type app = context.LoadFromAssemblyName(new AssemblyName("UnityEngine")).GetType("UnityEngine.Application");
-			string dir = dataDir ?? Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+			string dir = dataDir ?? NewFolder();
 			app.GetProperty("persistentDataPath").SetValue(null, dir);
 			method.Invoke(target, null);
 		}

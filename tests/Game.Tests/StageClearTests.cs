@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -23,15 +21,11 @@ public class StageClearTests
 		data.PlayerBattleParam = param;
 	}
 
-	private static string Folder()
-	{
-		return Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-	}
 
 	[Fact]
 	public void TheBossOfDungeon5FallsAndTheLootComesHomeWithTheStageFlag()
 	{
-		string dir = Folder();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, data => Cleared(data, 4)), dir);
 		Fresh.Run(() =>
 		{
@@ -54,7 +48,7 @@ public class StageClearTests
 	[Fact]
 	public void TwoLoopsClearTheDungeonTwiceForOneDepartureThenGoHome()
 	{
-		string dir = Folder();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, data => Cleared(data, 5)), dir);
 		Fresh.Run(() =>
 		{
@@ -79,7 +73,7 @@ public class StageClearTests
 	[Fact]
 	public void TheLastBossLeadsToTheEndingWhichGoesOnAfterOneTapAndOpensHell()
 	{
-		string dir = Folder();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, data => Cleared(data, 42)), dir);
 		Fresh.Run(() =>
 		{
@@ -108,7 +102,7 @@ public class StageClearTests
 	[Fact]
 	public void TheHellBossWaitsForATapBeforeGoingHome()
 	{
-		string dir = Folder();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, data => Cleared(data, 47)), dir);
 		Fresh.Run(() =>
 		{
@@ -126,7 +120,7 @@ public class StageClearTests
 	[Fact]
 	public void WorldFoursBossCutsceneSetsItsOwnFlag()
 	{
-		string dir = Folder();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, data =>
 		{
 			Cleared(data, 19);

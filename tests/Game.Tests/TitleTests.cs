@@ -24,7 +24,7 @@ public class TitleTests
 	[Fact]
 	public void ContinueRestoresTheSlotWrittenOnEnteringTheTown()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "game-tests", System.Guid.NewGuid().ToString("N"));
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() =>
 		{
 			Play.NewGame(0, E_JOB_TYPE.WIZARD);

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -10,28 +8,16 @@ using Xunit;
 /// </summary>
 public class TownShopTests
 {
-	private static string SlotDir()
-	{
-		return Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
-	}
-
-	/// <summary>Waits for the lesson's dialog (it locks the other buttons) and taps its button.</summary>
-	private static void CloseDialog()
-	{
-		Play.Until(() => NgFlag.IsSet(GameFlag.LOCK_UI_ALL1));
-		Play.Tap(0, -20);
-	}
-
 	[Fact]
 	public void ShopLessonBuysTheFirstWeaponAndProtectorWithMoney()
 	{
-		string dir = SlotDir();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); g.SetMoney(200); }), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
 			Assert.True(TutorialSystem.IsTutorial(E_TUTORIAL_NO.SHOP));
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(128, -500);
 			Play.Tap(70, 364);
 			Play.Tap(-170, 334);
@@ -40,7 +26,7 @@ public class TownShopTests
 			Play.Tap(67, 239);
 			Play.Tap(-170, 334);
 			Play.Tap(0, -95);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Until(() => !TutorialSystem.IsTutorial());
 
 			GameData data = GameData.Instance;
@@ -55,12 +41,12 @@ public class TownShopTests
 	[Fact]
 	public void AWeaponNotYetInStockOrAProtectorTheMoneyCannotPayIsNotSold()
 	{
-		string dir = SlotDir();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); g.SetMoney(100); }), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(128, -500);
 			Play.Tap(70, 364);
 			Play.Tap(-170, 244);
@@ -84,7 +70,7 @@ public class TownShopTests
 	[Fact]
 	public void ChargeShopPurchaseEndsUnpaidAndCreditsNothing()
 	{
-		string dir = SlotDir();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { for (int i = 1; i <= 6; i++) NgFlag.SetFlag(i); }), dir);
 		Fresh.Run(() =>
 		{
@@ -113,15 +99,15 @@ public class TownShopTests
 	[Fact]
 	public void PetLessonEquipsThePetAndTheGalleryUnbindsIt()
 	{
-		string dir = SlotDir();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); NgFlag.SetFlag(GameFlag.STAGE_002); }), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
 			Assert.True(TutorialSystem.IsTutorial(E_TUTORIAL_NO.PET));
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(0, -500);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(-256, 348);
 			Play.Tap(-100, -320);
 			Assert.True(GameData.Instance.EquipPet.IsPet);
@@ -135,7 +121,7 @@ public class TownShopTests
 	[Fact]
 	public void BonusLessonSpendsPointsWithPlusMinusAndDecide()
 	{
-		string dir = SlotDir();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g =>
 		{
 			for (int i = 1; i <= 4; i++)
@@ -150,10 +136,10 @@ public class TownShopTests
 		{
 			Play.ContinueToTown(0);
 			BattleParam before = GameData.Instance.PlayerBattleParam;
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(256, -500);
 			Play.Tap(69.5f, 364);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(242, 320);
 			Play.Tap(242, 230);
 			Play.Tap(242, 230);
@@ -172,7 +158,7 @@ public class TownShopTests
 	[Fact]
 	public void ItemLessonFillsASlotThenWeaponProtectorSlotsAndStatusOpen()
 	{
-		string dir = SlotDir();
+		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g =>
 		{
 			for (int i = 1; i <= 3; i++)
@@ -188,17 +174,17 @@ public class TownShopTests
 		{
 			Play.ContinueToTown(0);
 			Assert.True(TutorialSystem.IsTutorial(E_TUTORIAL_NO.ITEM));
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(128, -500);
 			Play.Tap(70, 114);
 			Play.Tap(-170, 334);
 			Play.Tap(0, -95);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(-128, -500);
 			Play.Tap(70, 114);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Tap(145, 344);
-			CloseDialog();
+			Play.TapLessonDialog(-20);
 			Play.Until(() => !TutorialSystem.IsTutorial());
 			Play.Tap(145, 344);
 			Play.Tap(145, 344);
