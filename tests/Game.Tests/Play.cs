@@ -73,6 +73,15 @@ public static class Play
 		Frames(10);
 	}
 
+	/// <summary>Marks dungeons 1 to last cleared (their stage flags; STAGE_000 is set by every new game).</summary>
+	public static void ClearDungeons(int last)
+	{
+		for (int i = 1; i <= last; i++)
+		{
+			NgFlag.SetFlag(i);
+		}
+	}
+
 	/// <summary>Continues from the filled slot, to the town.</summary>
 	public static void ContinueToTown(int slot)
 	{

@@ -12,7 +12,7 @@ public class TownShopTests
 	public void ShopLessonBuysTheFirstWeaponAndProtectorWithMoney()
 	{
 		string dir = Fresh.NewFolder();
-		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); g.SetMoney(200); }), dir);
+		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { Play.ClearDungeons(1); g.SetMoney(200); }), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
@@ -42,7 +42,7 @@ public class TownShopTests
 	public void AWeaponNotYetInStockOrAProtectorTheMoneyCannotPayIsNotSold()
 	{
 		string dir = Fresh.NewFolder();
-		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); g.SetMoney(100); }), dir);
+		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { Play.ClearDungeons(1); g.SetMoney(100); }), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
@@ -71,7 +71,7 @@ public class TownShopTests
 	public void ChargeShopPurchaseEndsUnpaidAndCreditsNothing()
 	{
 		string dir = Fresh.NewFolder();
-		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { for (int i = 1; i <= 6; i++) NgFlag.SetFlag(i); }), dir);
+		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => Play.ClearDungeons(6)), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
@@ -100,7 +100,7 @@ public class TownShopTests
 	public void PetLessonEquipsThePetAndTheGalleryUnbindsIt()
 	{
 		string dir = Fresh.NewFolder();
-		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => { NgFlag.SetFlag(GameFlag.STAGE_001); NgFlag.SetFlag(GameFlag.STAGE_002); }), dir);
+		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g => Play.ClearDungeons(2)), dir);
 		Fresh.Run(() =>
 		{
 			Play.ContinueToTown(0);
@@ -124,10 +124,7 @@ public class TownShopTests
 		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g =>
 		{
-			for (int i = 1; i <= 4; i++)
-			{
-				NgFlag.SetFlag(i);
-			}
+			Play.ClearDungeons(4);
 			BattleParam param = g.PlayerBattleParam;
 			param.mLV.mBonus = 3;
 			g.PlayerBattleParam = param;
@@ -161,10 +158,7 @@ public class TownShopTests
 		string dir = Fresh.NewFolder();
 		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, g =>
 		{
-			for (int i = 1; i <= 3; i++)
-			{
-				NgFlag.SetFlag(i);
-			}
+			Play.ClearDungeons(3);
 			g.SetMoney(500);
 			g.SetItem(new Item(E_ITEM_TYPE.ITEM, 0, 2));
 			g.SetItem(new Item(E_ITEM_TYPE.WEAPON, 1, 1));
