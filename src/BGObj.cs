@@ -390,7 +390,7 @@ public class BGObj
 			{
 				// Records are matched by name, not order; the first object with that name wins and
 				// unmatched records are skipped.
-				if (mBGObjs[k].mName.Equals(name2))
+				if (name2.Equals(mBGObjs[k].mName))
 				{
 					mBGObjs[k].mEditPos.x = posX;
 					mBGObjs[k].mEditPos.y = posY;
