@@ -208,7 +208,7 @@ public class BGObjParam
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_01, 128, 128, 191, 255),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_02, 192, 128, 223, 255),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_03, 384, 256, 511, 383),
-        new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_04, 228, 384, 447, 511),
+        new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_04, 288, 384, 447, 511),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_05, 256, 256, 320, 384),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_04_06, 320, 256, 384, 384),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_05_00,   0, 256, 255, 319),
