@@ -168,6 +168,7 @@ public class BattleOperator {
 		mIsEndBattle = false;
 		mTurnNum = 0;
 
+		mBattleChara.Clear();
 		EntryInterface( player );
 		EntryInterface( enemy );
 		EntryInterface( pet );
