@@ -1023,10 +1023,14 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 		ref float			ratioFix		// 固定割合
 		)
 	{
-		// Returns the status-change data for the skill slot chosen this turn, or false for any
-		// other action. The mStatusChangeProb values are not returned here.
+		// Returns the status-change data for the skill slot chosen this turn when its probability
+		// roll succeeds, or false otherwise. The mStatusChangeProb values are not returned here.
 		if (mAIWork.mAction == E_ENEMY_AI_ACTION.SKILL1)
 		{
+					if (UnityEngine.Random.Range (0, 100) >= mStatusChangeProb1)
+					{
+						return false;
+					}
 					status = mStatusChangeData1.mStatus;
 					interval = mStatusChangeData1.mInterval;
 					time = mStatusChangeData1.mTime;
@@ -1036,6 +1040,10 @@ public class Enemy : MonoBehaviour, BattleInterface, EnemyAI, EventInterface {
 		}
 		else if (mAIWork.mAction == E_ENEMY_AI_ACTION.SKILL2)
 		{
+					if (UnityEngine.Random.Range (0, 100) >= mStatusChangeProb2)
+					{
+						return false;
+					}
 					status = mStatusChangeData2.mStatus;
 					interval = mStatusChangeData2.mInterval;
 					time = mStatusChangeData2.mTime;
