@@ -548,10 +548,18 @@ public class MenuPetUI
                 else if (dd > 0)
                 {
                     Item itemUnit = new Item();
-                    // The slot rank captured at tap time is turned back into an owned-list index
-                    // by adding the current scroll offset.
-                    int selIndex = mSpriteSelIndex + mPetDispIndexOffset;
-                    if (GameData.Instance.GetOwnItem(E_ITEM_TYPE.PET, selIndex, ref itemUnit, false))
+                    // The owned-pet list is searched for the pet ID that was tapped and shown in
+                    // details.
+                    int selIndex = -1;
+                    for (int k = 0; k < pet_num; ++k)
+                    {
+                        if (GameData.Instance.GetOwnItem(E_ITEM_TYPE.PET, k, ref itemUnit, false) && itemUnit.mID == mPetSelIndex)
+                        {
+                            selIndex = k;
+                            break;
+                        }
+                    }
+                    if (selIndex >= 0)
                     {
                         GameData.Instance.EquipPet = itemUnit;
                     }

@@ -122,7 +122,7 @@ public static class Play
 	}
 
 	/// <summary>A drag upwards above the menu rows, which scrolls a list to its end.</summary>
-	private static void SwipeUp()
+	public static void SwipeUp()
 	{
 		Engine.QueueEvent(Engine.frameCount, "down", 320, 408);
 		for (int i = 1; i <= 20; i++)

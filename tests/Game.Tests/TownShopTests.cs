@@ -115,6 +115,15 @@ public class TownShopTests
 			Play.Tap(-256, 348);
 			Play.Tap(100, -320);
 			Assert.True(GameData.Instance.EquipPet.IsNone);
+			// The list scrolls while a pet's details are open: the pet shown is the one equipped.
+			for (int id = 1; id <= 25; id++)
+			{
+				GameData.Instance.SetItem(new Item(E_ITEM_TYPE.PET, id, 1));
+			}
+			Play.Tap(-256, 348);
+			Play.SwipeUp();
+			Play.Tap(-100, -320);
+			Assert.Equal(0, GameData.Instance.EquipPet.mID);
 		}, dir);
 	}
 
