@@ -189,7 +189,7 @@ public class MenuUIButtonSelect
 		float charWidth = 20f;
 		float textOffset = 18f;
 		// The caption uses a 30x30 font for the duration of this call; the shared size is restored
-		// at the end, so an early return on a full pool skips nothing.
+		// before every return, including the early return on a full pool.
 		FontDrawer.Width = 30f;
 		FontDrawer.Height = 30f;
 		switch (selType)
@@ -197,6 +197,8 @@ public class MenuUIButtonSelect
 		case E_MENU_SEL_TYPE.A:
 			if (this.mEntryNum1 >= this.mSPSel1.Length)
 			{
+				FontDrawer.Width = GameManage.FONT_WIDTH;
+				FontDrawer.Height = GameManage.FONT_HEIGHT;
 				return false;
 			}
 			{
@@ -222,6 +224,8 @@ public class MenuUIButtonSelect
 		case E_MENU_SEL_TYPE.B:
 			if (this.mEntryNum2 >= this.mSPSel2.Length)
 			{
+				FontDrawer.Width = GameManage.FONT_WIDTH;
+				FontDrawer.Height = GameManage.FONT_HEIGHT;
 				return false;
 			}
 			{
@@ -244,6 +248,8 @@ public class MenuUIButtonSelect
 		case E_MENU_SEL_TYPE.C:
 			if (this.mEntryNum3 >= this.mSPSel3.Length)
 			{
+				FontDrawer.Width = GameManage.FONT_WIDTH;
+				FontDrawer.Height = GameManage.FONT_HEIGHT;
 				return false;
 			}
 			{
