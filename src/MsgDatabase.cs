@@ -35,6 +35,10 @@ public class MsgDatabase
 	{
 		// Linear search; with duplicate ids the first entry in the file wins, and an unknown id
 		// gives null.
+		if( mMsgList == null )
+		{
+			return null;
+		}
 		foreach( MsgData msgData in mMsgList )
 		{
             if (msgData.mID == id)
