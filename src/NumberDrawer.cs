@@ -171,7 +171,7 @@ public class NumberDrawer
 
         if (number < 0)
         {
-            str = "-";
+            str += "-";
             number = -number;
         }
        
