@@ -94,6 +94,10 @@ public class NgDebugWindow
 		}
 
 
+		if ( !IsShow ) {
+			return;
+		}
+
 		switch ( mEditType ) {
 		case E_DEBUG_EDIT_TYPE.FLAG:
 			// フラグチェックの時.
