@@ -24,10 +24,13 @@ public sealed class NgFade
 		mScreenWidth	= screenWidth;
 		mScreenHeight	= screenHeight;
 
-		// Only one pixel is set to white, but the stretched draw mainly samples pixel (0,0), so
-		// the texture tints to GUI.color.
+		// All pixels are set to white, so the texture tints to GUI.color.
 		mBlackTexture = new Texture2D( 32, 32, TextureFormat.RGB24, false );
-		mBlackTexture.SetPixel( 0, 0, Color.white );
+		Color[] pixels = new Color[ 32 * 32 ];
+		for ( int i = 0; i < pixels.Length; i++ ) {
+			pixels[i] = Color.white;
+		}
+		mBlackTexture.SetPixels( pixels );
 		mBlackTexture.Apply();
 
 		// The rectangle is fixed at creation and does not follow later changes to the resolution.

@@ -62,6 +62,7 @@ namespace UnityEngine
 		}
 
 		public void SetPixel(int x, int y, Color color) { mPixels[y * width + x] = color; }
+		public void SetPixels(Color[] colors) { colors.CopyTo(mPixels, 0); }
 		public void Apply() { }
 	}
 
