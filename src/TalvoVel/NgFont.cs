@@ -184,7 +184,7 @@ public class NgFont
 			char c = str[j];
 
 
-			if( c=='<' )
+			if( c=='<' && str.IndexOf('>', j) >= 0 )
 			{
 				int i2 = 1;
 				// Scans tag names until '>'. Each recognized name advances i2 past itself and its
@@ -317,7 +317,7 @@ public class NgFont
 				// j lands on the '>', and the loop's j++ steps past it.
 				j += i2;
 			}else
-			if( c=='\\' )
+			if( c=='\\' && i+1 != num && str[j+1] == 'n' )
 			{
 				// 最終文字以外
 				if( i+1 != num )
@@ -396,7 +396,7 @@ public class NgFont
 
 						// Auto-wraps after fontNumPerLine glyphs, unless the next raw character is
 						// a fullwidth full stop. That one stays on the current line.
-						if( mFontEntryNumPerLine >= fontNumPerLine && j<(num-1) )
+						if( mFontEntryNumPerLine >= fontNumPerLine && i<(num-1) )
 						{
 							bool bnext = false;
 							// 最終文字以外
