@@ -81,7 +81,7 @@ namespace TalvoVel
             mDic.Add(fileName, data);
 
             // ロード完了後の処理
-            LoadCallback(filePath, type, obj);
+            LoadCallback(fileName, type, obj);
 
             return true;
         }
