@@ -268,7 +268,7 @@ namespace TalvoVel
         {
             for (int i = 0; i < mAudios.Length; ++i)
             {
-                if (mAudios[i].PlaySource != null)
+                if (mAudios[i].Name != null && mAudios[i].PlaySource != null)
                 {
                     mAudios[i].PlaySource.Pause();
                     mAudios[i].IsPause = true;
