@@ -401,9 +401,9 @@ public class TreasureBoxDrop
 
 					//	ウェイト終わった.
 					if(--mWait <= 0){
-						// If BattleUI is absent the flight still runs, and step 2 then reads
-						// BattleUI.Instance directly.
-						isBattleDisp = true;
+						// If BattleUI is absent the flight is skipped and the fade starts
+						// directly.
+						isBattleDisp = false;
 						battleUI = BattleUI.Instance;
 						if(battleUI != null){
 							isBattleDisp = battleUI.IsDisp();
