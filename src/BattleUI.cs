@@ -264,26 +264,26 @@ public class BattleUI
             // 背景のバトルメニューを作成する
             mSpriteMagic = SpriteUtility.Create(
                 "tex_UI_battle000",				// テクスチャ名
-                (int)10,						// テクスチャ位置(X)
-                (int)300,						// テクスチャ位置(Y)
-                (int)433,						// テクスチャ位置(X)
-                (int)337,						// テクスチャ位置(Y)
+                10,						// テクスチャ位置(X)
+                300,						// テクスチャ位置(Y)
+                433,						// テクスチャ位置(X)
+                337,						// テクスチャ位置(Y)
                 424.0f,						// スプライトサイズX
                 38.0f,						// スプライトサイズY
-                new Vector2(-75.0f, -193.0f), ((int)0), ((int)0), CharaLayerDef.BATTLE_UI_LAYER - 1, is_bg_magic, "sprite_magic"
+                new Vector2(-75.0f, -193.0f), 0, 0, CharaLayerDef.BATTLE_UI_LAYER - 1, is_bg_magic, "sprite_magic"
                 , null, null, "body");
         }
 
         // 戦闘結果の背景用メニュースプライト作成
         mSpriteResult = SpriteUtility.Create(
             "tex_menu3",				// テクスチャ名
-            (int)512,						// テクスチャ位置(X)
-            (int)320,						// テクスチャ位置(Y)
-            (int)1023,						// テクスチャ位置(X)
-            (int)419,						// テクスチャ位置(Y)
+            512,						// テクスチャ位置(X)
+            320,						// テクスチャ位置(Y)
+            1023,						// テクスチャ位置(X)
+            419,						// テクスチャ位置(Y)
             512.0f,						// スプライトサイズX
             100.0f,						// スプライトサイズY
-            new Vector2(0.0f, -50.0f), ((int)0), ((int)0), CharaLayerDef.BATTLE_UI_LAYER, false, "sprite_result"
+            new Vector2(0.0f, -50.0f), 0, 0, CharaLayerDef.BATTLE_UI_LAYER, false, "sprite_result"
             , null, null, "body");
 
         // 逃走可能ゲージ滲み出し用
@@ -315,7 +315,7 @@ public class BattleUI
         }
 
         // HPバー
-        mHPBar = new HPBar("tex_UI_battle000", (int)200, (int)32, (int)138, (int)16, (int)0, (int)42, (int)266, (int)84, (int)21, (int)13, (int)245, (int)32, CharaLayerDef.BATTLE_UI_LAYER);
+        mHPBar = new HPBar("tex_UI_battle000", 200, 32, 138, 16, 0, 42, 266, 84, 21, 13, 245, 32, CharaLayerDef.BATTLE_UI_LAYER);
 
         // アイコン
         mIcon = new BattleUIIcon();
