@@ -547,21 +547,10 @@ public class MenuPetUI
                 }
                 else if (dd > 0)
                 {
-                    Item itemUnit = new Item();
-                    // The owned-pet list is searched for the pet ID that was tapped and shown in
-                    // details.
-                    int selIndex = -1;
-                    for (int k = 0; k < pet_num; ++k)
+                    // The pet tapped and shown in details is equipped while it is still owned.
+                    if (item.mNum > 0)
                     {
-                        if (GameData.Instance.GetOwnItem(E_ITEM_TYPE.PET, k, ref itemUnit, false) && itemUnit.mID == mPetSelIndex)
-                        {
-                            selIndex = k;
-                            break;
-                        }
-                    }
-                    if (selIndex >= 0)
-                    {
-                        GameData.Instance.EquipPet = itemUnit;
+                        GameData.Instance.EquipPet = item;
                     }
                     mPetDesc.SetDisp(false, -1);
                     mSPSelectIndex = mSpriteSelIndex;
