@@ -475,7 +475,7 @@ public class BattleOperator {
 						mDamage.SetDamage( pos, mRecoverNum, 1.0f, MenuCommon.RECOVER_COLOR );
 					}else if( mItemEffect == E_ITEM_EFFECT.RECOVER_STATUS_CHANGE ){
 						int num = mItemChara.CountStatusChangeNum();
-						for( int i=0; i<num; ++i ){
+						for( int i=num-1; i>=0; --i ){
 							mItemChara.RecoverStatusChange( i );
 						}
 						if( mItemParam > 0 ){

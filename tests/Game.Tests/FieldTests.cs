@@ -144,6 +144,30 @@ public class FieldTests
 	}
 
 	[Fact]
+	public void TheCureItemClearsEveryBadStatusAtOnce()
+	{
+		Fresh.Run(() =>
+		{
+			Random.InitState(1);
+			Play.NewGame(0, E_JOB_TYPE.WARRIOR);
+			Strengthen(1);
+			GameData.Instance.EquipItem1 = new Item(E_ITEM_TYPE.ITEM, 18, 1);
+			Play.ToFirstDungeon();
+			Play.Until(() => EventManage.Instance.EventNo == E_EVENT_NO.ENCOUNT, 600);
+			BattleInterface hero = EventManage.Instance.GetPlayerInterface().GetBattleInterface();
+			E_STATUS_CHANGE[] bad = { E_STATUS_CHANGE.POISON, E_STATUS_CHANGE.CURSE, E_STATUS_CHANGE.DOWN_SPEED };
+			foreach (E_STATUS_CHANGE status in bad)
+			{
+				hero.SetStatusChange(status, 1.0f, 99.0f, 0.0f, 0.0f);
+			}
+
+			// The cure leaves only its own guard against new bad states.
+			Play.Until(() => hero.IsStatusChange(E_STATUS_CHANGE.INVALID_DEBUFF), 600);
+			Assert.DoesNotContain(bad, hero.IsStatusChange);
+		});
+	}
+
+	[Fact]
 	public void StaminaComesBackOnePointAMinuteWhileThePlayClockCountsSeconds()
 	{
 		Fresh.Run(() =>
