@@ -81,9 +81,6 @@ public struct BattleLog
 		
 		if( mIconList != null) {
 			foreach( NgSprite iconSP in mIconList ) if( iconSP != null ) iconSP.SetActive( false );
-			// Icons are only hidden here; Destroy frees sprites only while the list is still set,
-			// so after End they are not destroyed there.
-			mIconList = null;
 		}
 	}
 	

@@ -39,6 +39,8 @@ public class StageClearTests
 			Assert.True(NgFlag.IsSet(GameFlag.EVENT_BOSS_DESTROY_01));
 			Assert.True(data.GetMoney() > 0);
 			Assert.True(data.CountOwnItemNum(E_ITEM_TYPE.ITEM) + data.CountOwnItemNum(E_ITEM_TYPE.PET) > items);
+			// The boss show ends the result list; its loot icons still go with the battle UI.
+			Assert.DoesNotContain((GameObject[])Object.FindObjectsOfType(typeof(GameObject)), o => o.name == "btResultIcon");
 		}, dir);
 	}
 
