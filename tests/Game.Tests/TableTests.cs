@@ -51,6 +51,32 @@ public class TableTests
 		}
 	}
 
+	[Fact]
+	public void TheFieldFiveBossCanDropItsProtectorOrWeapon4()
+	{
+		Fresh.Run(() =>
+		{
+			Play.Start();
+			Play.Frames(1);
+			Enemy boss = Spawn(1000);
+			Play.Frames(1);
+			GameData.Create(null);
+			Random.InitState(1);
+			int gear = 0;
+			for (int i = 0; i < 100; i++)
+			{
+				Treasure treasure = new Treasure();
+				TreasureProbCorrect correct = new TreasureProbCorrect();
+				if (TreasureTable.GetTreasure(boss.GetBattleParam().mLV.mTreasure, ref treasure, ref correct) && treasure.mItem.mID == 4)
+				{
+					Assert.True(treasure.mItem.mType == E_ITEM_TYPE.WEAPON || treasure.mItem.mType == E_ITEM_TYPE.PROTECTOR);
+					gear++;
+				}
+			}
+			Assert.True(gear > 0);
+		});
+	}
+
 	private static Enemy Spawn(int enemyNo)
 	{
 		GameObject obj = new GameObject("Enemy");
