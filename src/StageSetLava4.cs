@@ -30,12 +30,9 @@ public class StageSetLava4 {
 	static int[] table13 = { A, B, A, F };
 	static int[] table14 = { B, C, D, F };
 
-	/// <summary>
-	/// set1 and set2 are identical, 35 + 30 + 25 + 10 = 100.
-	/// </summary>
 	static StageSetData[] set1 = {
-		new StageSetData(table0, 35),
-		new StageSetData(table1, 30),
+		new StageSetData(table0, 30),
+		new StageSetData(table1, 35),
 		new StageSetData(table11, 25),
 		new StageSetData(table13, 10),
 	};
