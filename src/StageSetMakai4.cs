@@ -1,8 +1,8 @@
 using Stage.Table;
 
 /// <summary>
-/// Seven phases, each one regular line-up (tables 0 to 6 in order) at 65 with treasure table7 at 25
-/// and F table8 at 10.
+/// Seven phases: the first six each one regular line-up (tables 0 to 5 in order) at 65 with treasure
+/// table7 at 25 and F table8 at 10, then the keeper line-up table6 alone.
 /// </summary>
 public class StageSetMakai4 {
 	static int A = 248;
@@ -58,14 +58,8 @@ public class StageSetMakai4 {
 		new StageSetData(table8, 10),
 	};
 
-	/// <summary>
-	/// Unlike the keeper phase in other stages, the keeper line-up here is weighted 65, so treasure
-	/// or F line-ups can still replace it.
-	/// </summary>
 	static StageSetData[] set7 = {
-		new StageSetData(table6, 65),
-		new StageSetData(table7, 25),
-		new StageSetData(table8, 10),
+		new StageSetData(table6, 100),
 	};
 
 	public static StageSetDataTable[] setTable = {
