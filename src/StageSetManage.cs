@@ -246,27 +246,26 @@ case 25:
 table = StageSetMountain5.setTable;
 stamina = 30;
 return true;
-// Cost here drops back to 25 after stage 25 cost 30.
 case 26:
 table = StageSetSnowMountain1.setTable;
-stamina = 25;
+stamina = 30;
 return true;
 case 27:
 table = StageSetSnowMountain2.setTable;
-stamina = 25
+stamina = 30
 ;
 return true;
 case 28:
 table = StageSetSnowMountain3.setTable;
-stamina = 25;
+stamina = 30;
 return true;
 case 29:
 table = StageSetSnowMountain4.setTable;
-stamina = 30;
+stamina = 35;
 return true;
 case 30:
 table = StageSetSnowMountain5.setTable;
-stamina = 30;
+stamina = 35;
 return true;
 case 31:
 table = StageSetLava1.setTable;
