@@ -517,7 +517,7 @@ public class MenuDungeonUI {
 	// ダンジョン選択インデックス.
 	public int DungeonSelIndex {
 		get { return mDungeonSelIndex; }
-		set { mDungeonSelIndex = value; }
+		set { mDungeonSelIndex = value; mDispListIndexOffset2 = 0; }
 	}
 
 	// 終了処理.
@@ -1071,7 +1071,8 @@ public class MenuDungeonUI {
 				}
 
 				// This is the full count of open dungeons in the stage. SwipeY, the arrows and the
-				// scroll bar compare it with the visible count to limit mDispListIndexOffset2.
+				// scroll bar compare it with the visible count. SwipeY limits mDispListIndexOffset2
+				// only on a swipe, so choosing a stage (DungeonSelIndex) puts it back to the top.
 				int dispListIndexNum = CountOpenDungeon( mDungeonSelIndex );
 				MenuInput.SwipeY(
 					dispListIndexNum,

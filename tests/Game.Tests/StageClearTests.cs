@@ -4,7 +4,7 @@ using Xunit;
 public class StageClearTests
 {
 	/// <summary>Dungeons 1 to cleared done, no lesson left to run, a strong warrior and 200 stamina.</summary>
-	private static void Cleared(GameData data, int cleared)
+	internal static void Cleared(GameData data, int cleared)
 	{
 		Play.ClearDungeons(cleared);
 		foreach (int flag in new int[] { GameFlag.TUTORIAL_DUNGEON, GameFlag.TUTORIAL_SHOP, GameFlag.TUTORIAL_PET, GameFlag.TUTORIAL_ITEM, GameFlag.TUTORIAL_BONUS, GameFlag.TUTORIAL_LOOP, GameFlag.USE_STAGE_LOOP })

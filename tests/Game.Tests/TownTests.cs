@@ -126,6 +126,24 @@ public class TownTests
 	}
 
 	[Fact]
+	public void AWorldChosenAfterAScrolledOneListsItsOpenDungeonsFromTheTop()
+	{
+		string dir = Fresh.NewFolder();
+		Fresh.Run(() => Play.NewGame(0, E_JOB_TYPE.WARRIOR, data => StageClearTests.Cleared(data, 8)), dir);
+		Fresh.Run(() =>
+		{
+			Play.ContinueToTown(0);
+			Play.Tap(-256, -500);
+			Play.Tap(-140, -220);
+			Play.SwipeUp();
+			Play.Tap(-253, 484);
+			Play.Tap(140, -220);
+			Play.Tap(0, -220);
+			Assert.Equal(6, GameData.Instance.FieldNo);
+		}, dir);
+	}
+
+	[Fact]
 	public void ANewDayGivesTheLoginBonusOnEnteringTheTownAndItsStamp()
 	{
 		Fresh.Run(() =>
