@@ -990,9 +990,9 @@ public class EventManage
 						}
 					}
 				}
-				// The step ends after the fourth turn, when mCount reaches 4. That is two walks
+				// The step ends after the sixth turn, when mCount reaches 6. That is three walks
 				// out and back.
-				if(mCount > 3)
+				if(mCount > 5)
 				{
 					mSeqNo ++;
 				}
