@@ -634,7 +634,7 @@ public class EndingStaffRollUI
 						
 						// Unlike the other steps, this one waits until picture 7 has left the top
 						// of the screen, so the comic section starts on an empty screen.
-						if ( sPos.y >= GameManage.HALF_DISPLAY_SIZE.y + mSPStr[ 9 ].GetSize().y )
+						if ( sPos.y >= GameManage.HALF_DISPLAY_SIZE.y + mSPPic[ 7 ].GetSize().y )
 						{
 							sIsEnd	= true;
 						}
