@@ -152,7 +152,7 @@ public class EndingUI {
             mTex3 = SpriteUtility.Create(tex1File, 0, 641, 578, 928, srcWidth3, srcHeight3, new Vector2(0, -167), 0, 0, 2, false, "ending_sp3");
             float srcWidth4 = 256; // 横幅
             float srcHeight4 = 256; // 縦幅
-            mTex4= SpriteUtility.Create(tex1File, 608, 0, 874, 256, srcWidth4, srcHeight4, new Vector2(0, 0), 0, 0, 2, false, "ending_sp2");
+            mTex4= SpriteUtility.Create(tex1File, 608, 0, 864, 256, srcWidth4, srcHeight4, new Vector2(0, 0), 0, 0, 2, false, "ending_sp2");
             float srcWidth5 = 293;   // 横幅
             float srcHeight5 = 256; // 縦幅
             mTex5 = SpriteUtility.Create(tex1File, 608, 257, 901, 512, srcWidth5, srcHeight5, new Vector2(156, 433), 0, 0, 2, false, "ending_sp2");
