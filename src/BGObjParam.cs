@@ -88,7 +88,7 @@ public class BGObjParam
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_08,   64, 384, 127, 511),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_09,  160, 384, 223, 511),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_10,  224, 384, 287, 511),
-        new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_11,  286, 384, 351, 511),
+        new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_11,  288, 384, 351, 511),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_12,  352, 384, 415, 511),
         new BGObjUV(E_BG_OBJ_TYPE.LAYER_06_13,  416, 384, 511, 511),
     };
