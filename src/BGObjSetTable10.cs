@@ -27,14 +27,13 @@ public class BGObjSetTable10
 	};
 
 	/// <summary>
-	/// Set for index 1. obj1 and obj2 both use LAYER_02_00, and there is no LAYER_02_01 entry,
-	/// unlike the other regular sets. Object names restart at obj1 in each set, so a name is only
-	/// unique within its own array.
+	/// Set for index 1. Object names restart at obj1 in each set, so a name is only unique within
+	/// its own array.
 	/// </summary>
 	private static readonly BGObjSetData[] sSetData2 = new BGObjSetData[]
 	{
 		new BGObjSetData("obj1", E_BG_OBJ_TYPE.LAYER_02_00, new UnityEngine.Vector2(0f, 0f), UnityEngine.Vector2.one),
-		new BGObjSetData("obj2", E_BG_OBJ_TYPE.LAYER_02_00, new UnityEngine.Vector2(0f, 0f), UnityEngine.Vector2.one),
+		new BGObjSetData("obj2", E_BG_OBJ_TYPE.LAYER_02_01, new UnityEngine.Vector2(0f, 0f), UnityEngine.Vector2.one),
 
 		new BGObjSetData("obj3", E_BG_OBJ_TYPE.LAYER_02_02, new UnityEngine.Vector2(0f, 0f), UnityEngine.Vector2.one),
 		new BGObjSetData("obj4", E_BG_OBJ_TYPE.LAYER_02_03, new UnityEngine.Vector2(0f, 0f), UnityEngine.Vector2.one),
