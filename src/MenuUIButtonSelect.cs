@@ -189,7 +189,8 @@ public class MenuUIButtonSelect
 		float charWidth = 20f;
 		float textOffset = 18f;
 		// The caption uses a 30x30 font for the duration of this call; the shared size is restored
-		// before every return, including the early return on a full pool.
+		// at the end, which a full pool also reaches.
+		bool isEntry = true;
 		FontDrawer.Width = 30f;
 		FontDrawer.Height = 30f;
 		switch (selType)
@@ -197,9 +198,8 @@ public class MenuUIButtonSelect
 		case E_MENU_SEL_TYPE.A:
 			if (this.mEntryNum1 >= this.mSPSel1.Length)
 			{
-				FontDrawer.Width = GameManage.FONT_WIDTH;
-				FontDrawer.Height = GameManage.FONT_HEIGHT;
-				return false;
+				isEntry = false;
+				break;
 			}
 			{
 				NgSprite mSprite = this.mSPSel1[this.mEntryNum1].mSprite;
@@ -224,9 +224,8 @@ public class MenuUIButtonSelect
 		case E_MENU_SEL_TYPE.B:
 			if (this.mEntryNum2 >= this.mSPSel2.Length)
 			{
-				FontDrawer.Width = GameManage.FONT_WIDTH;
-				FontDrawer.Height = GameManage.FONT_HEIGHT;
-				return false;
+				isEntry = false;
+				break;
 			}
 			{
 				NgSprite mSprite = this.mSPSel2[this.mEntryNum2].mSprite;
@@ -248,9 +247,8 @@ public class MenuUIButtonSelect
 		case E_MENU_SEL_TYPE.C:
 			if (this.mEntryNum3 >= this.mSPSel3.Length)
 			{
-				FontDrawer.Width = GameManage.FONT_WIDTH;
-				FontDrawer.Height = GameManage.FONT_HEIGHT;
-				return false;
+				isEntry = false;
+				break;
 			}
 			{
 				NgSprite mSprite = this.mSPSel3[this.mEntryNum3].mSprite;
@@ -272,7 +270,7 @@ public class MenuUIButtonSelect
 		}
 		FontDrawer.Width = GameManage.FONT_WIDTH;
 		FontDrawer.Height = GameManage.FONT_HEIGHT;
-		return true;
+		return isEntry;
 	}
 
 	/// <summary>
