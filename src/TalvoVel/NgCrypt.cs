@@ -63,9 +63,9 @@ public class NgCrypt
 
 		// 暗号化関連のインスタンスを生成.
 		RijndaelManaged	rijndael = new RijndaelManaged();
-		// With no padding, data length must be a whole multiple of the block size (16 bytes by
-		// default), or TransformFinalBlock throws.
-		rijndael.Padding = PaddingMode.None;
+		// Data is filled out with zeros to a whole multiple of the block size (16 bytes by
+		// default); data that is already a multiple gains nothing, as with no padding.
+		rijndael.Padding = PaddingMode.Zeros;
 
 		// パスワードから共有キーと初期化ベクタを作成.
 		byte[]	key;
